@@ -8,6 +8,7 @@ namespace MachiCharTool
     using MachiCharTool.Common;
     using MachiCharTool.Forms;
     using MachiCharTool.Messages;
+    using Message = MachiCharTool.Messages.Message;
 
     /// <summary>
     /// エントリークラス。

@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MachiCharTool.Data;
-using MachiCharTool.Data.MascotDataType;
+using static MachiCharTool.Data.MascotDataType;
 using MachiCharTool.Emulator.Data;
 using MachiCharTool.Messages;
 using System.Drawing;
 using System.Drawing.Imaging;
 using MascotData = MachiCharTool.Data.MascotDataType.MascotData;
+using EventData = MachiCharTool.Data.MascotDataType.EventData;
 
 namespace MachiCharTool.Common
 {

@@ -250,7 +250,21 @@ namespace MachiCharTool.Data {
         }
 
         public enum ActionType {
-            SLIDE, FIX, RANDOM
+            SLIDE, FIX, RANDOM, NONCHANGE
+        }
+
+        /// <summary>
+        /// 退避イベントの種類（EVACUATE_EVENTTYPEと同じ値）
+        /// </summary>
+        public enum TestEventType {
+            EVACUATING = EVACUATE_EVENTTYPE.FLICK, EVACUATED = EVACUATE_EVENTTYPE.BACK, ENCIRCLED = EVACUATE_EVENTTYPE.REMOVE
+        }
+
+        /// <summary>
+        /// 退避アニメーションの種類
+        /// </summary>
+        public enum EVACUATE_EVENTTYPE {
+            FLICK, BACK, REMOVE
         }
 
         public enum HorizontalDirectionType {

@@ -43,8 +43,8 @@ namespace MachiCharTool.Exceptions {
             }
             return result;
         }
-        public void ErrorCheck(Func<bool> pred, TopicInfo topic) {
-            this.IsError(pred, topic);
+        public bool ErrorCheck(Func<bool> pred, TopicInfo topic) {
+            return this.IsError(pred, topic);
         }
     }
 }
