@@ -129,9 +129,9 @@ namespace MachiCharTool
         {
             // The folder and file names come from the assembly's company and product names.
             // Changing either one moves the file, and earlier settings are no longer found.
-            return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" +
-                Application.CompanyName + "\\" + Application.ProductName + "\\" +
-                Application.ProductName + ".config";
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+                Application.CompanyName, Application.ProductName,
+                Application.ProductName + ".config");
         }
         #endregion
     }

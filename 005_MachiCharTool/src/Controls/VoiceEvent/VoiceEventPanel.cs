@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using MachiCharTool.Data;
 using MachiCharTool.Common;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 using ControlLibrary;
 
 namespace MachiCharTool.Controls.VoiceEvent
@@ -1003,7 +1004,7 @@ namespace MachiCharTool.Controls.VoiceEvent
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VoiceEventPanel));
 			this.pnlEvent = new System.Windows.Forms.TableLayoutPanel();
-			this.eventControlList = new ControlLibrary.ControlList();
+			this.eventControlList = new MachiCharTool.Controls.ControlList();
 			this.pnlEdit = new System.Windows.Forms.Panel();
 			this.lblComment = new System.Windows.Forms.Label();
 			this.pnlEvent.SuspendLayout();

@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 
 using MachiCharTool.Common;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 using MachiCharTool.Data;
 
 namespace MachiCharTool.Controls.VoiceParameter

@@ -4,8 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using MachiCharTool.Common;
 using MachiCharTool.Data;
-using MachiCharTool.Data.FixedPhrase;
+using static MachiCharTool.Data.FixedPhrase;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 
 namespace MachiCharTool.Controls.VoicePhrase
 {
@@ -567,7 +568,7 @@ namespace MachiCharTool.Controls.VoicePhrase
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VoicePhrasePanel));
             this.pnlEvent = new System.Windows.Forms.TableLayoutPanel();
-            this.eventControlList = new MachiCharTool.Controls.VoicePhrase.ControlList();
+            this.eventControlList = new MachiCharTool.Controls.ControlList();
             this.pnlEdit = new System.Windows.Forms.Panel();
             this.lblComment = new System.Windows.Forms.Label();
             this.pnlEvent.SuspendLayout();
