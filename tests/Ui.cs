@@ -1,3 +1,6 @@
+// The program's singletons (DataManager, Settings) and its settings files are shared: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MachiChar.Tests
 {
     using System;

@@ -68,8 +68,8 @@ namespace MachiCharTool.Common
         {
             public static readonly float[] Speed = { 0.50f, 2.00f };
             public static readonly float[] Pitch = { 0.50f, 2.00f };
-            public static readonly float[] Volume = { 0.50f, 2.00f };
-            public static readonly float[] Id = { 0, 99 };
+            public static readonly float[] Volume = { 0.01f, 2.00f };
+            public static readonly float[] Id = { 0, 999 };
         }
     }
 }

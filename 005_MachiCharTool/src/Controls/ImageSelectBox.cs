@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MachiCharTool.Common;
 using MachiCharTool.Data;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 
 namespace MachiCharTool.Controls
 {

@@ -8,6 +8,7 @@ using MachiCharTool.Controls.Condition;
 using MachiCharTool.Controls.Mascot;
 using MachiCharTool.Controls.Popup;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 using MachiCharTool.Data;
 
 namespace MachiCharTool.Controls

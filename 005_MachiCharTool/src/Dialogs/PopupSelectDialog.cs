@@ -9,6 +9,7 @@ using MachiCharTool.Controls.BlankItem;
 using MachiCharTool.Controls.Popup;
 using MachiCharTool.Data;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 
 #endregion
 

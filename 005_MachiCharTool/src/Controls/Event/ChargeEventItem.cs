@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Drawing = System.Drawing;
-using EventPanel = Machi.EventScript;
 
 namespace MachiCharTool.Controls.Event
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MachiCharTool.Controls.Event.EventPanel;
+using static MachiCharTool.Controls.Event.EventPanel;
 
 
 namespace MachiCharTool.Controls.Event

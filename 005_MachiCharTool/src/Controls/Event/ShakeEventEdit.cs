@@ -6,7 +6,7 @@ using MachiCharTool.Common;
 using MachiCharTool.Data;
 using MachiCharTool.Messages;
 using MachiCharTool.Forms;
-using MachiCharTool.EventPanel;
+using static MachiCharTool.Controls.Event.EventPanel;
 using System.Text;
 using Message = MachiCharTool.Messages.Message;
 
@@ -724,7 +724,7 @@ namespace MachiCharTool.Controls.Event
                 // Each extra must hold data; messages number extras from 001.
                 for (int j = 0; j < editData.Intent.ExtraDataList.Count; j++)
 				{
-                    MachiCharTool.EventPanel.IntentData.ExtraData extra = editData.Intent.ExtraDataList[j];
+                    EventPanel.IntentData.ExtraData extra = editData.Intent.ExtraDataList[j];
                     if(editData.Intent.ExtraIsEnable && !extra.HasData)
                     {
                         MsgLst.Add(string.Format(Message.ERRMSG_EV_EXTRA, (j+1).ToString("000")));

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MachiCharTool.Common;
 using MachiCharTool.Data;
-using MachiCharTool.Extend.System.Drawing;
-using MachiCharTool.Extend.System.Windows.Forms;
 using MachiCharTool.Forms;
 using MachiCharTool.Messages;
 using Message = MachiCharTool.Messages.Message;
