@@ -109,8 +109,8 @@ namespace ControlLibrary.Forms
                 }
             }
 
-            //アイテムの数が許容最大値以上の場合、一番したのアイテムを削除
-            if (MaxHistoryCount <= Histories.Count())
+            //アイテムの数が許容最大値以上の場合、一番したのアイテムを削除(0 以下は上限なし)
+            if (0 < MaxHistoryCount && MaxHistoryCount <= Histories.Count())
             {
                 // Only a single item is dropped per call. If the list is already well over
                 // MaxHistoryCount, it stays over.
