@@ -11,6 +11,7 @@ using MachiCharTool.Common;
 using MachiCharTool.Data;
 using MachiCharTool.Emulator.Data;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 
 namespace MachiCharTool.Emulator.Controls
 {
@@ -601,6 +602,7 @@ namespace MachiCharTool.Emulator.Controls
             cmbIlluminance.Visible = homeChecked;
             cmbShake.Visible = homeChecked;
             cmbWeather.Visible = homeChecked;
+            rdoWeather.Visible = homeChecked;
             if (homeChecked)
             {
                 boxDateTimeSetting.Visible = true;

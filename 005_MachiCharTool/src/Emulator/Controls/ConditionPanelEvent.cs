@@ -2186,7 +2186,7 @@ namespace MachiCharTool.Emulator.Controls
 				}
                 else
 				{
-					MachiCharTool.Data.ReplaceDefault replaceData
+					MachiCharTool.Data.ReplaceWeatherElement replaceData
 						= MachiCharTool.Common.EventDataReader.ConvertReplaceWeatherData(
 							weatherEvent.ReplaceDataList[eventIndex - weatherEvent.BaseDataList.Count],
 							weatherIndex
@@ -3252,7 +3252,7 @@ namespace MachiCharTool.Emulator.Controls
                         foreach (string conditionId in repVoice.fixData.ConditionIdList)
                         {
                             if (100 <= int.Parse(conditionId) &&
-                                int.Parse(conditionId) < 100)
+                                int.Parse(conditionId) < 200)
                             {
                                 ret = true;
                                 break;

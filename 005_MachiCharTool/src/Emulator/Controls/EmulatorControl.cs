@@ -416,6 +416,7 @@ namespace MachiCharTool.Emulator.Controls
             // Stops audio and releases the mascot controls and the buffer before the base
             // disposal.
             StopEmulation();
+            refreshTimer.Dispose();
 
             if (disposing && (components != null))
             {

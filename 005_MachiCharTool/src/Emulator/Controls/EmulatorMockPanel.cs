@@ -149,9 +149,8 @@ namespace MachiCharTool.Emulator.Controls
             // The width leaves one vertical scroll bar's width beyond the scaled mock.
             this.Width = (int)(size.Width * magnification) + SystemInformation.VerticalScrollBarWidth;
             this.Height = (int)(size.Height * magnification);
-            this.Refresh();
-
             ErrCllBck = callback;
+            this.Refresh();
         }
 
         public void ClearImage()

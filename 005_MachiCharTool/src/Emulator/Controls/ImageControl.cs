@@ -1,4 +1,5 @@
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;

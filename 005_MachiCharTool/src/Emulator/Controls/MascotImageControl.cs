@@ -6,7 +6,7 @@ using System;
 
 using MachiCharTool.Common;
 using MachiCharTool.Messages;
-using MachiCharTool.Data.MascotDataType;
+using static MachiCharTool.Data.MascotDataType;
 
 using System.Linq;
 

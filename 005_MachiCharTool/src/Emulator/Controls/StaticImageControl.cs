@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 
 namespace MachiCharTool.Emulator.Controls
 {

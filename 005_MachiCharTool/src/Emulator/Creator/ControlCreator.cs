@@ -34,43 +34,43 @@ namespace MachiCharTool.Emulator.Creator
         /// <summary>
         /// マスコットの通常データを返します。
         /// </summary>
-        public abstract List<MascotDataType.EventData> ReadDefaultEventData();
+        public virtual List<MascotDataType.EventData> ReadDefaultEventData() { return new List<MascotDataType.EventData>(); }
 
         /// <summary>マスコットの既定データを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadDefaultMascot();
+        public virtual List<MascotDataType.EventData> ReadDefaultMascot() { return new List<MascotDataType.EventData>(); }
 
         /// <summary>
         /// ボイス制御用マスコットの通常データを返します。
         /// </summary>
-        public abstract List<MascotDataType.EventData> ReadVoiceDefaultMascot();
+        public virtual List<MascotDataType.EventData> ReadVoiceDefaultMascot() { return new List<MascotDataType.EventData>(); }
 
         /// <summary>メール イベントデータを返します。</summary>
         /// <returns>メール イベントデータ</returns>
-        public abstract List<MascotDataType.EventData> ReadReceiveMailEventData();
+        public virtual List<MascotDataType.EventData> ReadReceiveMailEventData() { return new List<MascotDataType.EventData>(); }
 
         /// <summary>充電イベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadChargeEventData(ChargeEvent chargeEvent);
+        public virtual List<MascotDataType.EventData> ReadChargeEventData(ChargeEvent chargeEvent) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>電池温度イベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadBatteryTemperatureEventData(BatteryTemperatureEvent batterytemperatureEvent);
+        public virtual List<MascotDataType.EventData> ReadBatteryTemperatureEventData(BatteryTemperatureEvent batterytemperatureEvent) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>照度イベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadIlluminanceEventData(IlluminanceEvent illuminanceEvent);
+        public virtual List<MascotDataType.EventData> ReadIlluminanceEventData(IlluminanceEvent illuminanceEvent) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>シェイクイベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadShakeEventData(List<ShakeEvent> shakeEventDataList);
+        public virtual List<MascotDataType.EventData> ReadShakeEventData(List<ShakeEvent> shakeEventDataList) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>天気イベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadWeatherEventData(WeatherEvent weatherEvent);
+        public virtual List<MascotDataType.EventData> ReadWeatherEventData(WeatherEvent weatherEvent) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>ボイスイベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadVoiceEvent(VoiceCommonEvent commonEvent);
+        public virtual List<MascotDataType.EventData> ReadVoiceEvent(VoiceCommonEvent commonEvent) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>共通のイベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadCommonEventData(CommonEvent commonEvent);
+        public virtual List<MascotDataType.EventData> ReadCommonEventData(CommonEvent commonEvent) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>ヘッドセット接続イベントのイベントデータを返します。</summary>
-        public abstract List<MascotDataType.EventData> ReadCommonDefaultEventData(CommonDefaultEvent commonDefaultEvent);
+        public virtual List<MascotDataType.EventData> ReadCommonDefaultEventData(CommonDefaultEvent commonDefaultEvent) { return new List<MascotDataType.EventData>(); }
 
         /// <summary>イベントデータ読込の対象データと条件を設定します。</summary>
         protected void ReadMachiCharDataPrepare(EmulateCondition condition, MachiCharData data)

@@ -9,8 +9,9 @@ using MachiCharTool.Data;
 using MachiCharTool.Emulator.Controls;
 using MachiCharTool.Emulator.Data;
 using MachiCharTool.Properties;
-using MachiCharTool.Data.MascotDataType;
-using Log = ControlLibrary.ControlLibrary.Log;
+using static MachiCharTool.Data.MascotDataType;
+using EventData = MachiCharTool.Data.MascotDataType.EventData;
+using MascotData = MachiCharTool.Data.MascotDataType.MascotData;
 
 
 namespace MachiCharTool.Emulator.Creator {
@@ -37,7 +38,7 @@ namespace MachiCharTool.Emulator.Creator {
             EventData[] imageList = CreateImageList(condition, data);
 
             // 通常イベントの場合のみ下部にキャラクターを表示する、その他はリアクション画像を形成
-            if (condition.Event == EmulateCondition.EventType.UNREAD_MAIL_COUNT
+            if (condition.Event == EmulateCondition.EventType.DEFAULT
                 || condition.Event == EmulateCondition.EventType.HEADSET
                 || condition.Event == EmulateCondition.EventType.CHARGE
                 || condition.Event == EmulateCondition.EventType.BATTERY_TEMPERATURE

@@ -23,7 +23,7 @@ namespace MachiCharTool.Emulator.Creator
 			// These events show a free-standing mascot with no balloon; ENCIRCLED gets a fixed
 			// mascot, and every other event gets a mascot and balloon inside a draggable
 			// container.
-			if (condition.Event == EmulateCondition.EventType.NONE
+			if (condition.Event == EmulateCondition.EventType.DEFAULT
 			    || condition.Event == EmulateCondition.EventType.HEADSET
 			    || condition.Event == EmulateCondition.EventType.CHARGE
 			    || condition.Event == EmulateCondition.EventType.BATTERY_TEMPERATURE
@@ -618,8 +618,8 @@ namespace MachiCharTool.Emulator.Creator
 					// Weather counts as fixed when any base entry or any matching replace entry
 					// has data for the current weather index. This mirrors the choice
 					// ReadWeatherEventData makes.
-					ret = data.Event.Weather.BaseDataList.Exists(q => EventDataReader.ConvertBaseWeatherData(q, EventDataReader.Condition.WeatherIndex) != null);
-					if (ret == false)
+					ret = data.Event.Weather != null && data.Event.Weather.BaseDataList.Exists(q => EventDataReader.ConvertBaseWeatherData(q, EventDataReader.Condition.WeatherIndex) != null);
+					if (ret == false && data.Event.Weather != null)
 					{
 						ret = getMatchRepEvent(data.Event.Weather) != null ? true : false;
 					}

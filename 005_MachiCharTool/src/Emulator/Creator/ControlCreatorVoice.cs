@@ -5,11 +5,14 @@ using System.IO;
 using System.Windows.Forms;
 
 using MachiCharTool.Data;
-using MachiCharTool.Data.FixedPhrase;
-using MachiCharTool.Data.MascotDataType;
+using static MachiCharTool.Data.FixedPhrase;
+using static MachiCharTool.Data.MascotDataType;
+using EventData = MachiCharTool.Data.MascotDataType.EventData;
+using MascotData = MachiCharTool.Data.MascotDataType.MascotData;
 using MachiCharTool.Emulator.Controls;
 using MachiCharTool.Emulator.Data;
 using MachiCharTool.Messages;
+using Message = MachiCharTool.Messages.Message;
 
 using MachiCharTool.Common;
 
