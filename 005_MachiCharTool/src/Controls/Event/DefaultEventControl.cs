@@ -18,6 +18,9 @@ namespace MachiCharTool.Controls.Event
 
 		/// <summary>表示中は変更を通知しない</summary>
 		private bool loading = false;
+
+		/// <summary>有効チェックを表示するか</summary>
+		private bool isVisibleEnable = true;
 		#endregion
 
 		/// <summary>値変更イベント</summary>
@@ -39,7 +42,7 @@ namespace MachiCharTool.Controls.Event
 		/// <summary>有効チェックの表示（状態側のチェックで有効を決める時は非表示）</summary>
 		internal bool IsVisibleEnable
 		{
-			set { this.chkEnable.Visible = value; }
+			set { this.chkEnable.Visible = this.isVisibleEnable = value; }
 		}
 
 		/// <summary>ポップアップ選択の表示</summary>
@@ -69,7 +72,7 @@ namespace MachiCharTool.Controls.Event
 			if (this.loading || this.editData == null) return;
 			this.editData.Enable = this.chkEnable.Checked;
 			// 速度は表示している値で始める
-			if (this.editData.Enable && this.numSpeed.Visible && this.editData.Speed == null)
+			if (this.editData.Enable && this.editData.Type != EventPanel.BaseDataType.Fix && this.editData.Speed == null)
 				this.editData.Speed = (int)this.numSpeed.Value;
 			this.SetEnabled();
 			this.RaiseDataChanged();
@@ -132,7 +135,7 @@ namespace MachiCharTool.Controls.Event
 		/// </summary>
 		private void SetEnabled()
 		{
-			bool enable = !this.chkEnable.Visible || this.editData.Enable;
+			bool enable = !this.isVisibleEnable || this.editData.Enable;
 			this.btnMascotRefer.Enabled = this.numSpeed.Enabled = this.btnPopupRefer.Enabled = enable;
 		}
 

@@ -47,11 +47,12 @@ namespace MachiCharTool.Controls.Event
 		}
 
 		/// <summary>
-		/// 条件一覧を作り直す
+		/// 条件一覧を作り直し、選べるようにする
 		/// </summary>
 		public void UpdateEventView()
 		{
 			if (this.editData == null) return;
+			this.ChangeEnableGridCondition(true);
 			this.loading = true;
 			for (int i = 0; i < this.lstConditions.Length; i++)
 			{

@@ -55,9 +55,8 @@ namespace MachiCharTool.Controls.Event
 				this.ctrlEventEvacuating.EditData = value.Evacuating;
 				this.ctrlEventEvacuated.EditData = value.Evacuated;
 
-				// The checkbox handlers stay attached, so a Checked value that differs from the
-				// loaded Enable flag runs its handler, which also raises DataChanged on this
-				// control.
+				// The checkbox handlers stay attached; showing the loaded Enable flag only switches
+				// the editors and raises no DataChanged.
 				this.SetEnabled();
 
 				// DataChanged有効
@@ -187,11 +186,12 @@ namespace MachiCharTool.Controls.Event
 			bool bEnable = this.chkEnableRemove.Checked;
 
 			// The Enable flag is kept in the data and the editor state is changed together, so the
-			// saved flag and the shown state match.
+			// saved flag and the shown state match. Only a real change of the flag is reported.
+			bool changed = this.editData.Remove.Enable != bEnable;
 			this.editData.Remove.Enable = bEnable;
 			this.ctrlEventRemove.ChangeStateSetting(bEnable);
 
-			if( this.DataChanged != null )
+			if( changed && this.DataChanged != null )
 				this.DataChanged(this.editData, e);
 		}
 
@@ -202,10 +202,11 @@ namespace MachiCharTool.Controls.Event
 		{
 			bool bEnable = this.chkEnableEvacuating.Checked;
 
+			bool changed = this.editData.Evacuating.Enable != bEnable;
 			this.editData.Evacuating.Enable = bEnable;
 			this.ctrlEventEvacuating.ChangeStateSetting(bEnable);
 
-			if( this.DataChanged != null )
+			if( changed && this.DataChanged != null )
 				this.DataChanged(this.editData, e);
 		}
 
@@ -216,10 +217,11 @@ namespace MachiCharTool.Controls.Event
 		{
 			bool bEnable = this.chkEnableEvacuated.Checked;
 
+			bool changed = this.editData.Evacuated.Enable != bEnable;
 			this.editData.Evacuated.Enable = bEnable;
 			this.ctrlEventEvacuated.ChangeStateSetting(bEnable);
 
-			if( this.DataChanged != null )
+			if( changed && this.DataChanged != null )
 				this.DataChanged(this.editData, e);
 		}
 
