@@ -22,6 +22,9 @@ namespace MachiChar.Tests
                 // The settings file goes to a folder of its own, not the user's.
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
                 DataManager.Instance.EditCharData = new MachiCharData();
+                MachiCharMethod.TargetForm = null;   // a main window of an earlier test is gone
+                Settings s = Settings.Instance;
+                s.TitleMachiCharName = s.TitleCFDContentsID = s.TitleCFDFileID = s.TitleSite = null;
                 DataManager.Instance.PhoneDataList = new List<PhoneData> { new PhoneData { Name = "P1" }, new PhoneData { Name = "P2" }, new PhoneData { Name = "P1" } };
                 using (var form = new Form())
                 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ControlLibrary.Forms;
 using MachiCharTool.Messages;
 using MachiCharTool.Properties;
+using Message = MachiCharTool.Messages.Message;
 
 namespace MachiCharTool.Forms {
 	public partial class FormEmojiSelection : Form {

@@ -201,7 +201,7 @@ namespace MachiCharTool.Forms
         private void FormMachiChar_FormClosing(object sender, FormClosingEventArgs e)
         {
             // With unsaved changes, Cancel keeps the form open; Yes saves through the Save command
-            // and then lets it close.
+            // and lets it close only once the save went through.
             if (this.ModifiedFlag)
             {
                 DialogResult result = MachiCharMethod.ShowMessageBox(this, Message.MSG_CONFIRM_SAVE, Message.MSG_TITLE_CONFIRMATION, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -211,9 +211,9 @@ namespace MachiCharTool.Forms
                     e.Cancel = true;
                     return;
                 }
-                else if (result == DialogResult.Yes)
+                else if (result == DialogResult.Yes && !itemSaveFileLogic(null, null))
                 {
-                    itemSaveFile_Click(null, null);
+                    e.Cancel = true;
                 }
             }
         }
@@ -2036,7 +2036,7 @@ namespace MachiCharTool.Forms
             string srcImagePath = string.Empty;
             // Subfolder names and file names are joined by plain concatenation below, so the
             // folder path needs a trailing separator.
-            TmpFolderPath += @"\";
+            TmpFolderPath += Path.DirectorySeparatorChar;
             string machicharaDir = "machichara" + Path.DirectorySeparatorChar;
             string voiceagentDir = "voiceagent" + Path.DirectorySeparatorChar;
                        
@@ -2456,8 +2456,8 @@ namespace MachiCharTool.Forms
             // timestamp (4+2+2+2+2+2+4 digits), then the executable name again as an inner folder.
             // The extra level is what DeleteTmpFolder relies on: it deletes the parent of the
             // inner folder, so the whole timestamped folder is removed, not just its contents.
-            strTmpFolderPath = Path.GetTempPath() + AppName + tFname + @"\";
-            strTmpFolderPath = strTmpFolderPath + AppName + @"\";
+            strTmpFolderPath = Path.GetTempPath() + AppName + tFname + Path.DirectorySeparatorChar;
+            strTmpFolderPath = strTmpFolderPath + AppName + Path.DirectorySeparatorChar;
             try
             {
                 Directory.CreateDirectory(strTmpFolderPath);

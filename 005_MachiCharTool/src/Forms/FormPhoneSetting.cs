@@ -6,6 +6,7 @@ using System.Data;
 using MachiCharTool.Common;
 using MachiCharTool.Messages;
 using MachiCharTool.Data;
+using Message = MachiCharTool.Messages.Message;
 
 namespace MachiCharTool.Forms
 {
