@@ -12,8 +12,6 @@ namespace MachiCharTool.Common
     {
         /// <summary>取り込んだurldataファイル名</summary>
         private const string URLDATA_FILE = "urldata";
-        /// <summary>取り込んだ秘密鍵ファイル名</summary>
-        private const string KEY_FILE = "secret.key";
 
         /// <summary>
         /// 取り込んだファイルの置き場所（ApplicationData\CompanyName\ProductName）
@@ -42,7 +40,7 @@ namespace MachiCharTool.Common
         }
 
         /// <summary>
-        /// mcnファイルを秘密鍵で暗号化する。秘密鍵ファイルが取り込まれていなければ暗号化しない
+        /// mcnファイルを秘密鍵で暗号化する。秘密鍵ファイルは取り込めないため、常に暗号化しない
         /// </summary>
         /// <param name="path">mcnファイル</param>
         /// <param name="key">コンテンツ種別</param>
@@ -51,13 +49,7 @@ namespace MachiCharTool.Common
         /// <returns>暗号化できた場合は真</returns>
         public static bool EncodeCompressFile(string path, string key, out string errorMessage, double drmVersion)
         {
-            if (!File.Exists(GetImportFilePath(KEY_FILE)))
-            {
-                errorMessage = ErrorMessage.ERRMSG_NOT_FOUND_KEYFILE;
-                return false;
-            }
-            // 暗号化の方式はこのソースに含まれていない
-            errorMessage = ErrorMessage.ERRMSG_FAILED_CRYPTION;
+            errorMessage = ErrorMessage.ERRMSG_NOT_FOUND_KEYFILE;
             return false;
         }
     }

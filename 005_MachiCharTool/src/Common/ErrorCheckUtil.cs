@@ -63,7 +63,7 @@ namespace MachiCharTool.Common
         /// </summary>
         public static bool IsUrlFormat(string text)
         {
-            return string.IsNullOrEmpty(text) || Regex.IsMatch(text, @"^[A-Za-z0-9\-._~:/?#\[\]@!$&'()*+,;=%]+$");
+            return string.IsNullOrEmpty(text) || Regex.IsMatch(text, @"^[A-Za-z0-9\-._~:/?#\[\]@!$&'()*+,;=%]+\z");
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace MachiCharTool.Common
 
         #region ファイルチェック
         /// <summary>
-        /// ファイル名が半角文字だけか
+        /// ファイル名がASCII文字だけか
         /// </summary>
         public static bool CheckPicMultibyteFileName(string path)
         {

@@ -101,7 +101,7 @@ namespace MachiCharTool.Common
         }
 
         /// <summary>
-        /// 色文字列（#RRGGBB、RRGGBB、色名、Color [色名]）から色を取得する
+        /// 色文字列（#RRGGBB、Color [色名]）から色を取得する
         /// </summary>
         public static Color GetColorData(string color)
         {
@@ -112,11 +112,6 @@ namespace MachiCharTool.Common
             if (color.StartsWith("Color ["))
             {
                 return Color.FromName(color.Substring(7).TrimEnd(']'));
-            }
-            int argb;
-            if (!color.StartsWith("#") && int.TryParse(color, System.Globalization.NumberStyles.HexNumber, null, out argb))
-            {
-                return Color.FromArgb(color.Length <= 6 ? (int)(0xFF000000 | (uint)argb) : argb);
             }
             return ColorTranslator.FromHtml(color);
         }

@@ -201,7 +201,7 @@ namespace MachiCharTool.Forms
         private void FormMachiChar_FormClosing(object sender, FormClosingEventArgs e)
         {
             // With unsaved changes, Cancel keeps the form open; Yes saves through the Save command
-            // and lets it close only once the save went through.
+            // and keeps it open when the Save command stops (Save As cancelled, a panel refusing, a failed write).
             if (this.ModifiedFlag)
             {
                 DialogResult result = MachiCharMethod.ShowMessageBox(this, Message.MSG_CONFIRM_SAVE, Message.MSG_TITLE_CONFIRMATION, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -497,10 +497,7 @@ namespace MachiCharTool.Forms
             else
             {
                 //上書き保存
-                this.SaveEditData(DataManager.Instance.EditCharData);
-
-                // SaveEditData reports its own errors; this branch returns true once it has run.
-                return true;
+                return this.SaveEditData(DataManager.Instance.EditCharData);
             }
         }
 
@@ -1050,7 +1047,10 @@ namespace MachiCharTool.Forms
             //保存
             SaveAsFilePath = savePath;
 
-            this.SaveEditData(DataManager.Instance.EditCharData);
+            if (!this.SaveEditData(DataManager.Instance.EditCharData))
+            {
+                return false;
+            }
 
             UpdateTitle();
 
@@ -1063,7 +1063,7 @@ namespace MachiCharTool.Forms
         /// <summary>
         /// 編集Fileの保存
         /// </summary>
-        private void SaveEditData(MachiCharData saveData)
+        private bool SaveEditData(MachiCharData saveData)
         {
             // Systemcode is cleared on the live project before cloning, so both the file and the
             // data in memory lose it.
@@ -1115,7 +1115,7 @@ namespace MachiCharTool.Forms
 
             if (isSucArea == false)
             {
-                return;
+                return false;
             }
 
             // The success message and clearing modifiedFlag happen only when writing did not
@@ -1123,6 +1123,7 @@ namespace MachiCharTool.Forms
             MachiCharMethod.ShowMessageBox(Message.MSG_SAVE_FILE, Message.MSG_TITLE_INFORMATION, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             modifiedFlag = false;
+            return true;
         }
         #endregion
 

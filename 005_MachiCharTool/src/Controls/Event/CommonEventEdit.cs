@@ -50,7 +50,6 @@ namespace MachiCharTool.Controls.Event
 		/// <summary>使用中の番号（情報、未読メールの重複チェック用）</summary>
 		public List<int> PresetList
 		{
-			get { return this.presetList; }
 			set { this.presetList = new List<int>(value); }
 		}
 
@@ -73,7 +72,7 @@ namespace MachiCharTool.Controls.Event
 				this.loading = true;
 				this.lblTitleNo.Visible = this.numNo.Visible = 0 < type.MaxCount;
 				this.lblTitleNo.Text = type.ChildLabel + ":";
-				this.numNo.Maximum = Math.Max(type.MaxNo, 0);
+				this.numNo.Maximum = type.MaxNo;
 				this.numNo.Value = this.editData.No ?? 0;
 				this.loading = false;
 

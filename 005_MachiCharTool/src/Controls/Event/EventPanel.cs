@@ -1088,7 +1088,6 @@ namespace MachiCharTool.Controls.Event
 			public DuplicateDefaultRepEventData Snow { get; set; }
 			public DuplicateDefaultRepEventData Thunder { get; set; }
 			public string Priority { get; set; }
-			public WeatherRepEventData() { }
 		}
 
 		/// <summary>

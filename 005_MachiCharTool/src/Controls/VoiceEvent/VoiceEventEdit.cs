@@ -43,7 +43,6 @@ namespace MachiCharTool.Controls.VoiceEvent
         /// </summary>
         public List<int> PresetList
         {
-            get { return this.presetList; }
             set { this.presetList = value.ToList(); }
         }
 

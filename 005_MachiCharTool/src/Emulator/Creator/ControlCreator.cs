@@ -384,7 +384,7 @@ namespace MachiCharTool.Emulator.Creator
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
 
-            // An abstract reader may return null, and in that case an empty array is returned
+            // A reader may return null, and in that case an empty array is returned
             // instead of throwing.
             if (basePtnList != null)
             {
