@@ -279,7 +279,7 @@ namespace MachiCharTool.Common
         public static bool CheckVoiceFormat(int format, string path)
         {
             byte[] head = ReadHead(path, 3);
-            return StartsWith(path, 0x49, 0x44, 0x33) || (head.Length == 3 && head[0] == 0xFF && (head[1] & 0xE0) == 0xE0);
+            return head.SequenceEqual(new byte[] { 0x49, 0x44, 0x33 }) || (head.Length == 3 && head[0] == 0xFF && (head[1] & 0xE0) == 0xE0);
         }
 
         /// <summary>
@@ -343,17 +343,7 @@ namespace MachiCharTool.Common
         /// </summary>
         public static bool CheckDuplicateVoice(MachiCharData root, string path)
         {
-            List<string> list = new List<string>();
-            FixedPhrase phrase = root.VoiceData == null ? null : root.VoiceData.FixedPhrase;
-            if (phrase != null)
-            {
-                foreach (List<FixedPhrase.CommonData> datas in new[] { phrase.Startup, phrase.Undetected, phrase.Unrecognizable, phrase.Interpreted,
-                    phrase.ReplaceStartup, phrase.LockscreenDisplay, phrase.TimerExpireAnnouncement, phrase.TimerExpireRinging })
-                {
-                    if (datas != null) list.AddRange(datas.Select(x => x.Voice));
-                }
-            }
-            return IsUniqueFileName(list, path);
+            return IsUniqueFileName(GetPhraseLists(root).SelectMany(x => x).Select(x => x.Voice).ToList(), path);
         }
         #endregion
 
@@ -431,6 +421,17 @@ namespace MachiCharTool.Common
             MascotData.Animation anim = mascot.AnimationInfo;
             return anim == null ? new List<string>[0] :
                 new[] { anim.center?.ImageList, anim.right?.ImageList, anim.left?.ImageList }.Where(x => x != null);
+        }
+
+        /// <summary>
+        /// 定型文の設定されているリストを取得する
+        /// </summary>
+        internal static IEnumerable<List<FixedPhrase.CommonData>> GetPhraseLists(MachiCharData root)
+        {
+            FixedPhrase phrase = root.VoiceData == null ? null : root.VoiceData.FixedPhrase;
+            return phrase == null ? new List<FixedPhrase.CommonData>[0] :
+                new[] { phrase.Startup, phrase.Undetected, phrase.Unrecognizable, phrase.Interpreted,
+                    phrase.ReplaceStartup, phrase.LockscreenDisplay, phrase.TimerExpireAnnouncement, phrase.TimerExpireRinging }.Where(x => x != null);
         }
 
         private static bool IsUniqueFileName(List<string> list, string path)

@@ -140,7 +140,7 @@ namespace MachiCharTool.Data
 		/// <summary>
 		/// イベントの中で指定の要素に番号が設定されているか（番号は数値で比較する）
 		/// </summary>
-		private bool IsUsed(int serialNo, string elementName, Func<XElement, bool> eventFilter)
+		internal bool IsUsed(int serialNo, string elementName, Func<XElement, bool> eventFilter)
 		{
 			XDocument doc = new XDocument();
 			using (var writer = doc.CreateWriter())
@@ -171,14 +171,9 @@ namespace MachiCharTool.Data
 			{
 				popup.Image = conv(popup.Image);
 			}
-			FixedPhrase phrase = data.VoiceData == null ? null : data.VoiceData.FixedPhrase;
-			if (phrase != null)
+			foreach (FixedPhrase.CommonData phrase in ErrorCheckUtil.GetPhraseLists(data).SelectMany(x => x))
 			{
-				foreach (List<FixedPhrase.CommonData> list in new[] { phrase.Startup, phrase.Undetected, phrase.Unrecognizable, phrase.Interpreted,
-					phrase.ReplaceStartup, phrase.LockscreenDisplay, phrase.TimerExpireAnnouncement, phrase.TimerExpireRinging })
-				{
-					list?.ForEach(x => x.Voice = conv(x.Voice));
-				}
+				phrase.Voice = conv(phrase.Voice);
 			}
 		}
 

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 
 using MachiCharTool.Common;
 using MachiCharTool.Data;
@@ -244,9 +241,7 @@ namespace MachiCharTool.Controls.Condition
 		/// <returns>true:削除する false:削除しない</returns>
 		public override bool IsDeleteOk(int SelectedIndex)
 		{
-			StringWriter writer = new StringWriter();
-			new XmlSerializer(typeof(EventData)).Serialize(writer, DataManager.Instance.EditCharData.Event);
-			if (Regex.IsMatch(writer.ToString(), "<condition_id>0*" + SelectedIndex + "</condition_id>"))
+			if (DataManager.Instance.IsUsed(SelectedIndex, "condition_id", e => true))
 			{
 				MachiCharMethod.ShowMessageBox(Message.ERRMSG_COND_USED_IMAGE, Message.MSG_TITLE_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
