@@ -40,7 +40,7 @@ namespace MachiChar.Tests
         /// <summary>
         /// With phone "P1" in the phone settings, opens the main window on a project for
         /// <paramref name="phone"/> whose red mascot shows for its default event and for an
-        /// information event with a popup, whose replacement row needs condition "00".
+        /// information event with a blue popup, whose replacement row needs condition "00".
         /// </summary>
         static void MainWindow(string phone, Action<FormMachiChar> body)
         {
@@ -50,11 +50,11 @@ namespace MachiChar.Tests
             File.WriteAllText(saved, "P1,480,800,4.0\r\n");
             string dir = Path.Combine(Path.GetTempPath(), "emulator" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "img"));
-            foreach (var (name, w, h) in new[] { ("m00", 120, 160), ("pop00", 240, 80) })
+            foreach (var (name, w, h, c) in new[] { ("m00", 120, 160, Color.Red), ("pop00", 240, 80, Color.Blue) })
             {
                 using (var bmp = new Bitmap(w, h))
                 {
-                    using (var g = Graphics.FromImage(bmp)) g.Clear(Color.Red);
+                    using (var g = Graphics.FromImage(bmp)) g.Clear(c);
                     bmp.Save(Path.Combine(dir, "img", name + ".png"), ImageFormat.Png);
                 }
             }
@@ -104,6 +104,16 @@ namespace MachiChar.Tests
 
         static EmulatorControl Emulator(Form form) => Field<EmulatorControl>(form, "emulator");
 
+        /// <summary>The colour of the emulator's frame at the middle of <paramref name="c"/> placed at <paramref name="at"/>.</summary>
+        static int Middle(Form form, Control c, Point at)
+        {
+            using (var frame = new Bitmap(Emulator(form).Width, Emulator(form).Height))
+            {
+                Emulator(form).DrawToBitmap(frame, new Rectangle(Point.Empty, frame.Size));
+                return frame.GetPixel(at.X + c.Width / 2, at.Y + c.Height / 2).ToArgb();
+            }
+        }
+
         static ImageControl Shown(Form form) => Field<List<ImageControl[]>>(Emulator(form), "mascotControls").Single().Single();
 
         [Fact]
@@ -115,12 +125,7 @@ namespace MachiChar.Tests
                 var basic = Field<ConditionPanelBasic>(form, "panelBasic");
                 basic.btnExecEmulate.PerformClick();
                 var mascot = Assert.IsType<MascotImageControl>(Shown(form));
-                using (var frame = new Bitmap(Emulator(form).Width, Emulator(form).Height))
-                {
-                    Emulator(form).DrawToBitmap(frame, new Rectangle(Point.Empty, frame.Size));
-                    Point middle = mascot.Location + new Size(mascot.Width / 2, mascot.Height / 2);
-                    Assert.Equal(Color.Red.ToArgb(), frame.GetPixel(middle.X, middle.Y).ToArgb());
-                }
+                Assert.Equal(Color.Red.ToArgb(), Middle(form, mascot, mascot.Location));
 
                 // Weather, which this project lacks, shows the default mascot.
                 Field<RadioButton>(basic, "rdoWeather").Checked = true;
@@ -135,10 +140,12 @@ namespace MachiChar.Tests
                 Field<CheckBox>(panel, "btnCondDisp").Checked = true;
                 Assert.EndsWith("00", (string)Field<DataGridView>(panel, "gridCondition").Rows[0].Cells[0].Value);
                 panel.btnForceExecEmulate.PerformClick();
+                // The frame shows the balloon group's red mascot and blue popup.
                 var balloon = Shown(form);
-                var image = (Bitmap)balloon.Controls.OfType<MascotImageControl>().Single().Image;
-                Assert.Equal(Color.Red.ToArgb(), image.GetPixel(image.Width / 2, image.Height / 2).ToArgb());
-                Assert.Single(balloon.Controls.OfType<PopupImageControl>());
+                var mini = balloon.Controls.OfType<MascotImageControl>().Single();
+                var popup = balloon.Controls.OfType<PopupImageControl>().Single();
+                Assert.Equal(Color.Red.ToArgb(), Middle(form, mini, balloon.Location + (Size)mini.Location));
+                Assert.Equal(Color.Blue.ToArgb(), Middle(form, popup, balloon.Location + (Size)popup.Location));
             });
         }
 

@@ -362,6 +362,12 @@ namespace MachiCharTool.Emulator.Controls
                                 // control's own image by DrawToBitmap.
                                 con.BackgroundImage = bitmap;
                                 con.DrawToBitmap(bitmap, srcRect);
+                                // Mono's DrawToBitmap leaves the child controls out (Windows' draws them):
+                                // each is drawn at its own bounds, the last in Controls first.
+                                for (int i = con.Controls.Count - 1; i >= 0 && Type.GetType("Mono.Runtime") != null; i--)
+                                {
+                                    con.Controls[i].DrawToBitmap(bitmap, con.Controls[i].Bounds);
+                                }
                             }
                             // Controls drawn later cover earlier ones, which is what makes list
                             // order the z-order.
