@@ -220,11 +220,20 @@ namespace MachiChar.Tests
             });
         }
 
+        /// <summary>Types <paramref name="text"/> into a cell of row 1 or below through the grid's editor, then leaves the cell.</summary>
+        private static void Type(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+        }
+
         [Fact]
         public void PhoneSettingImportsSavesAndReachesTheBaseTab()
         {
             string dir = Path.GetDirectoryName(Project()), good = Path.Combine(dir, "good.csv"), bad = Path.Combine(dir, "bad.csv"), exported = Path.Combine(dir, "out.csv");
-            File.WriteAllText(good, "ModelA,480,854,4.0\r\nModelB,720,1280,4.7\r\n");
+            File.WriteAllText(good, "ModelA,480,854,4.0\r\nModelB,720,1280,4.7\r\nModelC,800,1280,7.0\r\n");
             File.WriteAllText(bad, "ModelA,480,854,4.0\r\nModelB,0,1280\r\n");
             Window(null, form =>
             {
@@ -235,27 +244,39 @@ namespace MachiChar.Tests
                     Get<Button>(f, "btnImport").PerformClick();
                 };
                 // The dialog is worked on after the answer returns, so that the forms it opens get answered in turn.
-                int rowsAfterBad = -1;
+                int rowsAfterBad = -1, rowsAfterGood = -1;
+                int[] widths = null;
                 List<string> said = Do(() => Click(form, "itemPhoneSetting"), f => f.BeginInvoke(new Action(() =>
                 {
+                    var grid = Get<DataGridView>(f, "viewSetting");
                     import(bad)(f);
-                    rowsAfterBad = Get<DataGridView>(f, "viewSetting").Rows.Count;
+                    rowsAfterBad = grid.Rows.Count;
                     import(good)(f);
-                    var width = Get<DataGridView>(f, "viewSetting").Rows[0].Cells[1];
-                    width.Value = "0";  // out of range: the save is refused with the error list
+                    rowsAfterGood = grid.Rows.Count;
+                    if (rowsAfterGood != 4) { f.DialogResult = DialogResult.Cancel; return; }  // asserted below
+                    widths = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width).ToArray();
+                    Type(grid, 1, 0, "ModelA");  // a name twice: the save is refused with the error list
                     Get<Button>(f, "btnSave").PerformClick();
-                    width.Value = "540";
+                    Type(grid, 1, 0, "ModelB");
+                    Type(grid, 1, 1, "540");
                     Get<Button>(f, "btnSave").PerformClick();
                     Get<Button>(f, "btnExport").PerformClick();
                     f.DialogResult = DialogResult.Cancel;
                 })), Ok, Ok, Ok, Pick(exported), Ok);
                 Assert.Equal(1, rowsAfterBad);  // only the new-row line
+                Assert.Equal(4, rowsAfterGood);
+                Assert.Equal(new[] { 160, 80, 80, 80 }, widths);
                 Assert.Contains(Msg("ERROR_DATA_ILLEGAL", "ErrorMessage").Replace("{0}", "2"), said[1]);
-                Assert.Contains(Msg("ERROR_DATA_RANGE", "ErrorMessage").Replace("{0}", "1").Replace("{1}", "2"), said[2]);
-                Assert.Equal(new[] { "ModelA", "ModelB" }, DataManager.Instance.PhoneDataList.Select(p => p.Name));
-                Assert.Equal(540, DataManager.Instance.PhoneDataList[0].Pix_Width);
-                Assert.Contains("ModelB", Get<ComboBox>(Get<Control>(form, "fandation"), "cmbPhone").Items.Cast<string>());
-                Assert.Contains("ModelB,720,1280,4.7", File.ReadAllText(exported));
+                Assert.Contains(Msg("ERROR_MODEL_NAME", "ErrorMessage").Replace("{0}", "2"), said[2]);
+                Assert.Equal("ModelA,480,854,4.0\r\nModelB,540,1280,4.7\r\nModelC,800,1280,7.0\r\n", File.ReadAllText(UserFiles[2]));
+                Assert.Equal(File.ReadAllText(UserFiles[2]), File.ReadAllText(exported));
+                Assert.Equal(new[] { "ModelA", "ModelB", "ModelC" }, DataManager.Instance.PhoneDataList.Select(p => p.Name));
+                Assert.Contains("ModelC", Get<ComboBox>(Get<Control>(form, "fandation"), "cmbPhone").Items.Cast<string>());
+
+                // Opened again on the saved list, the dialog lists every phone.
+                int rowsSaved = -1;
+                Do(() => Click(form, "itemPhoneSetting"), f => { rowsSaved = Get<DataGridView>(f, "viewSetting").Rows.Count; f.DialogResult = DialogResult.Cancel; });
+                Assert.Equal(4, rowsSaved);
 
                 // Delete history asks first.
                 Assert.Equal(new[] { Msg("MSG_CONFIRM_DEL_HISTORY") }, Do(() => Click(form, "itemRecevtDelete"), Ok));

@@ -409,6 +409,15 @@ namespace MachiCharTool.Forms
                 return false;
             }
 
+            // Mono's DataGridView, bound to an empty table, takes the last row added later for its new
+            // row and commits it as empty rows on an edit: rows reach an empty table while the grid
+            // is unbound, and it is bound again after them.
+            bool rebind = dt.Rows.Count == 0;
+            if (rebind)
+            {
+                this.viewSetting.DataSource = null;
+            }
+
             try
             {
                 // Shift_JIS is used both here and when saving, so files written by SaveGridData
@@ -425,9 +434,9 @@ namespace MachiCharTool.Forms
                     DataRow row = dt.NewRow();
                     for (int i = 0; i < fields.Length; i++)
                     {
-                        // Fields beyond the grid's columns are dropped. Missing fields stay
+                        // Fields beyond the table's columns are dropped. Missing fields stay
                         // DBNull, which later reads as an empty string.
-                        if (i >= this.viewSetting.ColumnCount)
+                        if (i >= dt.Columns.Count)
                         {
                             continue;
                         }
@@ -446,6 +455,13 @@ namespace MachiCharTool.Forms
             {
                 // エラーでデータ取込失敗
                 return false;
+            }
+            finally
+            {
+                if (rebind)
+                {
+                    BindGridData();
+                }
             }
         }
 
@@ -754,16 +770,7 @@ namespace MachiCharTool.Forms
             dt.Columns.Add(Message.COLUMN_SCREEN_H);
             dt.Columns.Add(Message.COLUMN_SCREEN_INCH);
 
-            // 潜在元情報にデータテーブルを結び付ける
-            this.viewSetting.DataSource = dt;
-
-            // 潜在元情報ビュー列幅の指定
-            for (int i = 0; i < dt.Columns.Count; i++)
-            {
-                // Grid columns are generated from dt in the same order, so LoadPhoneColumnsWidth
-                // needs at least four entries.
-                this.viewSetting.Columns[i].Width = MachiCharDef.LoadPhoneColumnsWidth[i];
-            }
+            BindGridData();
 
             // 保存先ファイルのパスを取得する
             string filePath = GetFileName();
@@ -779,6 +786,23 @@ namespace MachiCharTool.Forms
 
             // CSVファイルからデータを取込する
             SetGridData(filePath);            
+        }
+
+        /// <summary>
+        /// Binds the grid to dt and sets the column widths.
+        /// </summary>
+        private void BindGridData()
+        {
+            // 潜在元情報にデータテーブルを結び付ける
+            this.viewSetting.DataSource = dt;
+
+            // 潜在元情報ビュー列幅の指定
+            for (int i = 0; i < dt.Columns.Count; i++)
+            {
+                // Grid columns are generated from dt in the same order, so LoadPhoneColumnsWidth
+                // needs at least four entries.
+                this.viewSetting.Columns[i].Width = MachiCharDef.LoadPhoneColumnsWidth[i];
+            }
         }
 
         /// <summary>
