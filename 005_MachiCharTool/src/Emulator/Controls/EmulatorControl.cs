@@ -20,6 +20,11 @@ namespace MachiCharTool.Emulator.Controls
     public class EmulatorControl : UserControl
     {
         /// <summary>
+        /// Mono's DrawToBitmap leaves the child controls out (Windows' draws them).
+        /// </summary>
+        private static readonly bool drawsChildrenApart = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
         /// マスコットのコントロール
         /// </summary>
         private List<ImageControl[]> mascotControls = null;
@@ -362,9 +367,9 @@ namespace MachiCharTool.Emulator.Controls
                                 // control's own image by DrawToBitmap.
                                 con.BackgroundImage = bitmap;
                                 con.DrawToBitmap(bitmap, srcRect);
-                                // Mono's DrawToBitmap leaves the child controls out (Windows' draws them):
-                                // each is drawn at its own bounds, the last in Controls first.
-                                for (int i = con.Controls.Count - 1; i >= 0 && Type.GetType("Mono.Runtime") != null; i--)
+                                // Where DrawToBitmap leaves the child controls out, each is drawn at its
+                                // own bounds, the last in Controls first.
+                                for (int i = con.Controls.Count - 1; i >= 0 && drawsChildrenApart; i--)
                                 {
                                     con.Controls[i].DrawToBitmap(bitmap, con.Controls[i].Bounds);
                                 }
