@@ -115,6 +115,8 @@ namespace MachiChar.Tests
                     T panel = Get<T>(form, field);
                     Get<TabControl>(form, "tabTool").SelectedTab = (TabPage)panel.Parent;
                     Ui.Pump();
+                    // Rows built while the tab was hidden still start right of their number label.
+                    Assert.All(Get<ControlList>(panel, "lstMascot").Items.Cast<ControlContainer>(), c => Assert.Equal(30, c.Content.Left));
                     body(panel, Get<ControlList>(panel, "lstMascot"), dir);
                 }
                 finally { Do(() => form.Close(), Ui.Press(DialogResult.No)); form.Dispose(); }

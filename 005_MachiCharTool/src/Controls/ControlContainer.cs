@@ -19,6 +19,11 @@ namespace MachiCharTool.Controls
         private Label lblInformation;
 
         /// <summary>
+        /// 番号表示の表示設定（ラベルのVisibleは親が隠れている間falseを返す）
+        /// </summary>
+        private bool isVisibleInformation = true;
+
+        /// <summary>
         /// 乗せているコントロール
         /// </summary>
         private Control content;
@@ -58,9 +63,10 @@ namespace MachiCharTool.Controls
         /// </summary>
         public bool IsVisibleInformation
         {
-            get { return lblInformation.Visible; }
+            get { return isVisibleInformation; }
             set
             {
+                isVisibleInformation = value;
                 lblInformation.Visible = value;
                 LayoutContent();
             }
@@ -110,7 +116,7 @@ namespace MachiCharTool.Controls
         /// </summary>
         private void LayoutContent()
         {
-            int left = lblInformation.Visible ? InformationWidth : 0;
+            int left = isVisibleInformation ? InformationWidth : 0;
             if (null != content)
             {
                 int width = left + content.Width;
