@@ -89,7 +89,7 @@ namespace MachiChar.Tests
   <event>
     <default><base><fix><mascot_id>00</mascot_id></fix></base></default>
     <information action=""00""><base><mascot_id>00</mascot_id><popup_id>00</popup_id></base></information>
-    <shake id=""001""><base><fix><mascot_id>00</mascot_id></fix></base></shake>
+    <shake id=""001""><base><fix><mascot_id>00</mascot_id></fix></base><intent><extra><key>k</key><value>v</value><format>string</format></extra></intent></shake>
   </event>
   <data>
     <mascot id=""00""><animation><center><image>mc.png</image></center><right><image>mr.png</image></right><left><image>ml.png</image></left></animation></mascot>
@@ -189,7 +189,14 @@ namespace MachiChar.Tests
         {
             MachiCharData saved = Tab(panel =>
             {
+                // Viewing the shake event and leaving it asks nothing; a row the user deletes is a change.
+                Select(panel, Msg("EV_LBL_SHAKE") + ":001");
+                Assert.Equal("", Do(() => Select(panel, Msg("EV_LBL_TYPE_DEFAULT"))));
                 var shake = (ShakeEventEdit)Select(panel, Msg("EV_LBL_SHAKE") + ":001");
+                var extra = Get<DataGridView>(Get<ExtraEventControl>(shake, "ctrlExtra"), "viewExtra");
+                extra.Rows[0].Selected = true;
+                typeof(DataGridView).GetMethod("ProcessDeleteKey", Any).Invoke(extra, new object[] { Keys.Delete });
+                Assert.False(panel.IsContinueSelectChange(false));
                 All(Get<IntentEventControl>(shake, "ctrlIntent")).OfType<TextBox>().First(t => t.Name == "txtPackageName").Text = "com.example";
                 Click(shake, "btnSave");
 
@@ -207,7 +214,7 @@ namespace MachiChar.Tests
                 Click(shake, "btnSave");
             });
             Assert.Equal(new[] { "001", "002" }, saved.Event.ShakeEventList.Select(x => x.ShakeId));
-            Assert.Equal("com.example", saved.Event.ShakeEventList[0].Intent.PackageName);
+            Assert.Equal(new object[] { "com.example", 0 }, new object[] { saved.Event.ShakeEventList[0].Intent.PackageName, saved.Event.ShakeEventList[0].Intent.Extra?.Count ?? 0 });
             Assert.Equal(new object[] { "00", 100 }, new object[] { saved.Event.ShakeEventList[1].BaseDataList[0].Slide.MascotId, saved.Event.ShakeEventList[1].BaseDataList[0].Slide.Speed });
         }
     }

@@ -51,6 +51,12 @@ namespace MachiCharTool.Controls.Event
 			if (this.DataChanged != null) this.DataChanged(this, new EventArgs());
 		}
 
+		private void viewExtra_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+		{
+			// 末尾の新規行は一覧の作り直しや破棄で外れるだけなので、変更とはしない
+			if (e.RowIndex < this.viewExtra.Rows.Count) viewExtra_Changed(sender, e);
+		}
+
 		#region コンポーネント デザイナで生成されたコード
 		private System.ComponentModel.IContainer components = null;
 		private DataGridView viewExtra;
@@ -86,7 +92,7 @@ namespace MachiCharTool.Controls.Event
 			resources.ApplyResources(this.viewExtra, "viewExtra");
 			this.viewExtra.Name = "viewExtra";
 			this.viewExtra.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.viewExtra_Changed);
-			this.viewExtra.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.viewExtra_Changed);
+			this.viewExtra.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.viewExtra_RowsRemoved);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.Transparent;
 			this.Controls.Add(this.viewExtra);
