@@ -115,9 +115,10 @@ namespace MachiChar.Tests
                     T panel = Get<T>(form, field);
                     Get<TabControl>(form, "tabTool").SelectedTab = (TabPage)panel.Parent;
                     Ui.Pump();
+                    var list = Get<ControlList>(panel, "lstMascot");
                     // Rows built while the tab was hidden still start right of their number label.
-                    Assert.All(Get<ControlList>(panel, "lstMascot").Items.Cast<ControlContainer>(), c => Assert.Equal(30, c.Content.Left));
-                    body(panel, Get<ControlList>(panel, "lstMascot"), dir);
+                    Assert.All(list.Items.Cast<ControlContainer>(), c => Assert.Equal(30, c.Content.Left));
+                    body(panel, list, dir);
                 }
                 finally { Do(() => form.Close(), Ui.Press(DialogResult.No)); form.Dispose(); }
             });
