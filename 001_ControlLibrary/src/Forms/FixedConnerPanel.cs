@@ -102,12 +102,12 @@ namespace ControlLibrary.Forms
                         break;
 
                     case ImageLayout.Zoom:
-                        // The scale follows the image's shorter side, so the other side may run
-                        // past the panel and be clipped instead of letterboxed.
+                        // The scale follows the side that reaches the panel edge first, so the
+                        // whole image fits inside the panel and is letterboxed instead of clipped.
                         float k = 1.0f;
 
                         //縦と横のサイズをよせる
-                        if (bImage.Width < bImage.Height)
+                        if ((long)bImage.Width * this.Height > (long)this.Width * bImage.Height)
                         {
                             //幅に合わせる
                             k = (float)this.Width / (float)bImage.Width;
@@ -119,7 +119,7 @@ namespace ControlLibrary.Forms
                         }
 
                         // The result is truncated to whole pixels. For example, a 50×80 image in a
-                        // 100-wide panel uses k = 2 and becomes 100×160.
+                        // 100×160 panel uses k = 2 and becomes 100×160.
                         int wSize = (int)(bImage.Width * k);
                         int hSize = (int)(bImage.Height * k);
 
