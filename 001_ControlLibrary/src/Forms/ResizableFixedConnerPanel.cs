@@ -81,7 +81,7 @@ namespace ControlLibrary.Forms
 
             // Scaling uses integer arithmetic, so sizes truncate: a 150-pixel-wide image at 33
             // percent becomes 49 pixels wide.
-            Bitmap base64_backgroundImage = new Bitmap(backgroundImage, backgroundImage.Width * sizePercentage / 100, backgroundImage.Height * sizePercentage / 100);
+            Bitmap base64_backgroundImage = new Bitmap(backgroundImage, System.Math.Max(1, backgroundImage.Width * sizePercentage / 100), System.Math.Max(1, backgroundImage.Height * sizePercentage / 100));
             base.BackgroundImage = base64_backgroundImage;
 
             if (conner != Padding.Empty)
