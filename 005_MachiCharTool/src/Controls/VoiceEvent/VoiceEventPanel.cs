@@ -546,6 +546,7 @@ namespace MachiCharTool.Controls.VoiceEvent
 			if (index < 3)
 			{
 				selectedItem = eventControlList.Items[index] as ControlContainer;
+				selectedChildIndex = -1;
 			}
 			else
 			{
@@ -645,9 +646,10 @@ namespace MachiCharTool.Controls.VoiceEvent
 				{
 					BaseData d = new BaseData();
 					if (data.fixData == null) data.fixData = new BaseVoice.FixBaseVoice();
-					// int.Parse throws when MascotId is null or not numeric, unlike the TryParse
-					// used for fixed events.
-					d.MascotData = int.Parse(data.fixData.MascotId);
+					// If MascotId is null or not numeric, MascotData keeps its default of -1,
+					// as for fixed events.
+					int mascotId;
+					if (int.TryParse(data.fixData.MascotId, out mascotId)) d.MascotData = mascotId;
 					handleItem.EditData.BaseDataList.Add(d);
 				}
 			}
@@ -781,9 +783,9 @@ namespace MachiCharTool.Controls.VoiceEvent
 			{
 				if (childItem.EditData.EventTypeNo != null)
 				{
-					// EventNo is parsed for every stored entry, so a non-numeric EventNo throws
+					// EventNo is parsed for every stored entry that has one, so a non-numeric EventNo throws
 					// here. SingleOrDefault also throws if two entries share the same number.
-					ConversationEvent item = DataManager.Instance.EditCharData.Event.ConversationList.Where(x => int.Parse(x.EventNo) == childItem.EditData.EventTypeNo.Value).SingleOrDefault();
+					ConversationEvent item = DataManager.Instance.EditCharData.Event.ConversationList.Where(x => x.EventNo != null && int.Parse(x.EventNo) == childItem.EditData.EventTypeNo.Value).SingleOrDefault();
 					if (item != null)
 					{
 						// This runs after the child has been taken from Items, so Count can
@@ -846,10 +848,9 @@ namespace MachiCharTool.Controls.VoiceEvent
 				{
 					DataManager.Instance.EditCharData.Event.ConversationList = new List<ConversationEvent>();
 				}
-				// A child whose index is past the stored list has not been saved yet, so a new
-				// entry is added for it. This assumes the indexes are in step, so the new entry
-				// lands exactly at selectedChildIndex.
-				if (DataManager.Instance.EditCharData.Event.ConversationList.Count <= selectedChildIndex)
+				// A child whose index is past the stored list has not been saved yet, so new
+				// entries are added until one lands exactly at selectedChildIndex.
+				while (DataManager.Instance.EditCharData.Event.ConversationList.Count <= selectedChildIndex)
 				{
 					DataManager.Instance.EditCharData.Event.ConversationList.Add(new ConversationEvent());
 				}
