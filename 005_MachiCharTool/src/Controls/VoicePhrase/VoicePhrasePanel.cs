@@ -350,7 +350,7 @@ namespace MachiCharTool.Controls.VoicePhrase
                 return;
             }
 
-            int PATTERN_NUM = control.EditData.Type == DataType.REPLACE_STARTUP ? 0 : 3;
+            int PATTERN_NUM = control.EditData.Type == DataType.REPLACE_STARTUP ? _data.Count : 3;
             for (int i = 0; i < _data.Count; i++)
             {
                 if (PATTERN_NUM <= i)
