@@ -122,9 +122,10 @@ namespace MachiCharTool.Data
             //設定なしチェック
             checker.ErrorCheck(delegate ()
             {
+                int id;
                 return this.Year == null && this.Month == null && this.Day == null && this.Season == null &&
                     this.Week == null && this.StartTime == null && this.EndTime == null &&
-                    (int.Parse(this.SerialNo) < 100 || !(int.Parse(this.SerialNo) < 100));
+                    (!int.TryParse(this.SerialNo, out id) || id < 100 || !(id < 100));
             }, new TopicInfo(IdCondPrefix, Message.ERRMSG_COND_ANY_SETTING));
 
             // 年形式チェック
@@ -381,12 +382,12 @@ namespace MachiCharTool.Data
                 for (int i = 0; i < this.UnreadMailList.Count; i++)
                 {
                     // 未読件数値範囲チェック
-                    checker.IsError(() => !ErrorCheckUtil.CheckIntRange(this.UnreadMailList[i].UnreadCnt.Value, 0, 65535),
+                    checker.IsError(() => this.UnreadMailList[i].UnreadCnt.HasValue && !ErrorCheckUtil.CheckIntRange(this.UnreadMailList[i].UnreadCnt.Value, 0, 65535),
                         new TopicInfo(Message.ERRDLG_PREFIX_UNREADMAINEVENT, ErrorMessage.ERRDLGMSG_RANGE_MAIL));
 
                     // 発生原因(ID)重複チェック
                     checker.IsError(() => (this.UnreadMailList.Where(x => x.UnreadCnt == this.UnreadMailList[i].UnreadCnt).Count() > 1),
-                        new TopicInfo(Message.ERRDLG_PREFIX_UNREADMAINEVENT, string.Format(ErrorMessage.ERRDLGMSG_REPEAT_MAIL, this.UnreadMailList[i].UnreadCnt.Value.ToString("00"))));
+                        new TopicInfo(Message.ERRDLG_PREFIX_UNREADMAINEVENT, string.Format(ErrorMessage.ERRDLGMSG_REPEAT_MAIL, this.UnreadMailList[i].UnreadCnt.HasValue ? this.UnreadMailList[i].UnreadCnt.Value.ToString("00") : string.Empty)));
 
                     // Unread-mail entries are validated as child events, so each needs a base
                     // entry.
