@@ -168,11 +168,11 @@ namespace MachiCharTool.Emulator.Controls
                 // Everything above is measured unscaled. Size, padding, font and text area are
                 // then all scaled by the same zoom.
                 this.Size = new Size((int)(this.Size.Width * magnification), (int)(this.Size.Height * magnification));
-                padding = new Padding((int)(leftPadding * magnification), (int)(padding.Top * magnification), (int)(rightPadding * magnification), (int)(padding.Bottom * magnification));
+                var scaledPadding = new Padding((int)(leftPadding * magnification), (int)(padding.Top * magnification), (int)(rightPadding * magnification), (int)(padding.Bottom * magnification));
                 Font = new Font(Font.Name, Font.Size * magnification, GraphicsUnit.Pixel);
                 size = new SizeF(size.Width * magnification, size.Height * magnification);
                 // The truncated width gains one pixel, so a width of 83.4 becomes 84.
-                TextArea = new Rectangle(padding.Left, padding.Top, (int)(size.Width + 1.0f), (int)size.Height);
+                TextArea = new Rectangle(scaledPadding.Left, scaledPadding.Top, (int)(size.Width + 1.0f), (int)size.Height);
                 base.Image = newImage;
             }
         }
