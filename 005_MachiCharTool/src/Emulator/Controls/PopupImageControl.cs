@@ -84,6 +84,7 @@ namespace MachiCharTool.Emulator.Controls {
             Bitmap b = new Bitmap(this.Size.Width, this.Size.Height);
             Graphics g = Graphics.FromImage(b);
             g.DrawImage(this.displayPopupImage, 0, 0, this.Width, this.Height);
+            g.Dispose();
             this.Text = this.displayText;
             // The text area starts at the centered offset and takes the rest of the height. Its X
             // and Width are kept.
