@@ -165,8 +165,8 @@ namespace MachiCharTool.Emulator.Creator
             // 読込対象データと条件を設定する
             ReadMachiCharDataPrepare(condition, data);
 
-            // Starts as an empty list so that the Count checks in the voice fallback cases and the
-            // Clear in the catch block always have a list to work on.
+            // Starts as an empty list so that the Count checks in the voice fallback cases have a
+            // list to work on.
             List<MascotDataType.EventData> basePtnList = new List<MascotDataType.EventData>();
             try
             {
@@ -379,7 +379,7 @@ namespace MachiCharTool.Emulator.Creator
             {
                 // Any exception while reading ends in an empty list and an error dialog; the
                 // exception itself is not rethrown.
-                basePtnList.Clear();
+                basePtnList = new List<MascotDataType.EventData>();
                 System.Windows.Forms.MessageBox.Show(Message.EMU_ERR_EXEC_EMULATE, Message.MSG_TITLE_ERROR,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
