@@ -391,12 +391,11 @@ namespace MachiCharTool.Emulator.Creator {
         /// --------------------------------------------------
         public override List<EventData> ReadVoiceDefaultMascot() {
 
-            // The lookup returns the first conversation whose EventNo is "00"; ReadVoiceEvent can
-            // come back here only if that event has no base data, and then the list has no "00"
-            // entry with data, so the loop can repeat.
+            // The lookup returns the first conversation whose EventNo is "00" and which has base
+            // data, so ReadVoiceEvent does not come back here.
             if (EventDataReader.TargetEmuData.Event.ConversationList.Count > 0) {
                 foreach (ConversationEvent conversationEvent in EventDataReader.TargetEmuData.Event.ConversationList) {
-                    if (conversationEvent != null && conversationEvent.EventNo.Equals("00")) {
+                    if (conversationEvent != null && conversationEvent.EventNo.Equals("00") && conversationEvent.BaseDataList.Count > 0) {
                         //会話情報の00を探す
                         return ReadVoiceEvent(conversationEvent);
                     }
