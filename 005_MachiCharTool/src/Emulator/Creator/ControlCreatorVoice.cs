@@ -720,7 +720,7 @@ namespace MachiCharTool.Emulator.Creator
 					{
 						// Conversation event "00" is taken as the neutral pre-button state. Its
 						// definition is read like any other event.
-						if(conversation.EventNo.Equals("00"))
+						if(conversation.EventNo.Equals("00") && conversation.BaseDataList.Count > 0)
 						{
 							return ReadVoiceEvent(conversation);
 						}
