@@ -107,6 +107,7 @@ namespace MachiCharTool
                 Settings setting = serializer.Deserialize(xml) as Settings;
                 xml.Close();
 
+                this.TitleHistories = setting.TitleHistories;
                 this.TitleCFDContentsID = setting.TitleCFDContentsID;
                 this.TitleCFDFileID = setting.TitleCFDFileID;
                 this.TitleMachiCharName = setting.TitleMachiCharName;
