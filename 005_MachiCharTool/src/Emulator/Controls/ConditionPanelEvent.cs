@@ -1557,11 +1557,11 @@ namespace MachiCharTool.Emulator.Controls
 				if (null == commonEvent ||
 					0 == commonEvent.BaseDataList.Count)
 				{
-                    // An empty or missing voice event falls back to conversation entry "00". When
-                    // that is missing too, a single default row is shown and emulation stays
+                    // An empty or missing voice event falls back to conversation entry "00" with base
+                    // data. When that is missing too, a single default row is shown and emulation stays
                     // allowed.
                     int sridCount = this.emulateData.Event.ConversationList
-                                                .Where(x => x.EventNo == "00")
+                                                .Where(x => x.EventNo == "00" && x.BaseDataList.Count > 0)
                                                 .Count();
                     if (0 != sridCount)
                     {
@@ -2007,11 +2007,11 @@ namespace MachiCharTool.Emulator.Controls
 			{
 				// Same fallback as SetCommonEventKind, so the listed rows and the conditions come
 				// from the same entry. If "00" is missing, the code continues with the original
-				// value, which IsCommonEventCondDisp rejects.
+				// value, which IsCommonEventCondDisp rejects. An empty "00" counts as missing.
 				if (commonEvent == null || commonEvent.BaseDataList.Count == 0)
 				{
                     int sridCount = this.emulateData.Event.ConversationList
-                            .Where(x => x.EventNo == "00")
+                            .Where(x => x.EventNo == "00" && x.BaseDataList.Count > 0)
                             .Count();
                     if (0 != sridCount)
                     {
