@@ -83,7 +83,8 @@ namespace MachiChar.Tests
 
         /// <summary>
         /// Validation reports what the editors rely on: ids out of form or range, a missing file, a mascot
-        /// or popup an event names but that is not there, impossible conditions and time windows.
+        /// or popup an event names but that is not there, impossible conditions and time windows, and,
+        /// without throwing, a condition with neither id nor setting and an unread-mail event with no count.
         /// </summary>
         [Fact]
         public void ValidationReportsTheRules()
@@ -98,6 +99,8 @@ namespace MachiChar.Tests
             d.Detail.ConditionData.Add(new ConditionData { SerialNo = "02", StartTime = "1200" });
             d.Detail.ConditionData.Add(new ConditionData { SerialNo = "03", StartTime = "1800", EndTime = "0900" });
             d.Detail.ConditionData.Add(new ConditionData { SerialNo = "04", Month = 13, EndTime = "2460" });
+            d.Detail.ConditionData.Add(new ConditionData { SerialNo = "" });
+            d.Event.UnreadMailList = new List<UnreadMailEvent> { new UnreadMailEvent { BaseDataList = { new BaseCommon { MascotId = "00", PopupId = "05" } } } };
 
             List<string> topics = Validate(d);
             Assert.Contains(topics, t => t.EndsWith(Err.GetString("ERRDLGMSG_INCALID_VALUE")) && t.Contains(Msg.GetString("MASCOT_CONTENT_NAME")));
@@ -109,6 +112,8 @@ namespace MachiChar.Tests
             Assert.Contains(topics, t => t.EndsWith(Msg.GetString("ERRMSG_COND_INVALID_TIME")));
             Assert.Contains(topics, t => t.Contains(Msg.GetString("LBL_MONTH")) && t.EndsWith(Err.GetString("ERRDLGMSG_INVALID_FORMAT_STRING")));
             Assert.Contains(topics, t => t.Contains(Msg.GetString("LBL_COND_END_TIME")) && t.EndsWith(Err.GetString("ERRDLGMSG_INCALID_VALUE")));
+            Assert.Contains(topics, t => t.EndsWith(Msg.GetString("ERRMSG_COND_ANY_SETTING")));
+            Assert.Contains(Msg.GetString("ERRDLG_PREFIX_UNREADMAINEVENT") + string.Format(Err.GetString("ERRDLGMSG_VALUE_LIMITOVER"), Msg.GetString("EV_CMB_REP_PREFIX")), topics);
         }
 
         /// <summary>
