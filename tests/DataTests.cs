@@ -13,7 +13,7 @@ namespace MachiChar.Tests
     using MachiCharTool.Exceptions;
     using Xunit;
 
-    /// <summary>The data layer: project files, validation and the package form (issue 4).</summary>
+    /// <summary>The data layer: project files, validation and the package form.</summary>
     public class DataTests
     {
         static readonly ResourceManager Msg = new ResourceManager("MachiCharTool.Messages.Message", typeof(DataManager).Assembly);

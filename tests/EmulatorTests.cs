@@ -15,7 +15,7 @@ namespace MachiChar.Tests
     using MachiCharTool.Forms;
     using Xunit;
 
-    /// <summary>The emulator window previews the character (issue 10).</summary>
+    /// <summary>The emulator window previews the character.</summary>
     public class EmulatorTests
     {
         static T Field<T>(object o, string name) =>
