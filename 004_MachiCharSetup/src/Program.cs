@@ -65,7 +65,7 @@ namespace MachiCharSetup
                     "msiexec.exe", "/i " + setupFolder + "\\setup.msi " +
                     "DISABLEADVTSHORTCUTS=1");
             try {
-                Process p = Process.Start(psi);
+                Process.Start(psi);
             } catch {
             }
         }

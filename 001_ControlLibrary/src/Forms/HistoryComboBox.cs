@@ -125,7 +125,7 @@ namespace ControlLibrary.Forms
         {
             // The caret position is captured before any change, so it can be restored after a
             // rollback.
-            int SelectionCnt = this.SelectionStart;
+            int caretPosition = this.SelectionStart;
 
             if (IMEChainBlock)
             {
@@ -180,7 +180,7 @@ namespace ControlLibrary.Forms
 
                 // This assumes a single typed character caused the error and steps the caret back
                 // one place, never below 0.
-                this.SelectionStart = Math.Max(SelectionCnt - 1, 0);
+                this.SelectionStart = Math.Max(caretPosition - 1, 0);
                 this.SelectionLength = 0;
 
                 return;

@@ -81,17 +81,17 @@ namespace ControlLibrary.Forms
 
             // Scaling uses integer arithmetic, so sizes truncate: a 150-pixel-wide image at 33
             // percent becomes 49 pixels wide.
-            Bitmap base64_backgroundImage = new Bitmap(backgroundImage, System.Math.Max(1, backgroundImage.Width * sizePercentage / 100), System.Math.Max(1, backgroundImage.Height * sizePercentage / 100));
-            base.BackgroundImage = base64_backgroundImage;
+            Bitmap scaledBackgroundImage = new Bitmap(backgroundImage, System.Math.Max(1, backgroundImage.Width * sizePercentage / 100), System.Math.Max(1, backgroundImage.Height * sizePercentage / 100));
+            base.BackgroundImage = scaledBackgroundImage;
 
             if (conner != Padding.Empty)
             {
                 // Corner margins are scaled by the same percentage so they stay proportional to
                 // the resized image. For example, a left margin of 10 at 150 percent becomes 15.
-                Padding base64_conner = new Padding(
+                Padding scaledConner = new Padding(
                     conner.Left * sizePercentage / 100, conner.Top * sizePercentage / 100,
                     conner.Right * sizePercentage / 100, conner.Bottom * sizePercentage / 100);
-                base.Conner = base64_conner;
+                base.Conner = scaledConner;
             }
             else
             {
