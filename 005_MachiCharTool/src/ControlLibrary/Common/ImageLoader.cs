@@ -156,8 +156,9 @@ namespace ControlLibrary.Common
                     if (padding != null)
                     {
                         cache.IsNinePatch = true;
-                        // Right and Bottom become positions measured from the left and top edges.
-                        // A 100-pixel-wide image with a right margin of 10 stores 90.
+                        // SearchNinePatchPadding gives Right and Bottom as positions, so subtracting
+                        // them from the size gives the margins back. A 100-pixel-wide image with a
+                        // right margin of 10 stores 10.
                         cache.NinePatchPadding = new Padding()
                         {
                             Left = padding.Value.Left,
@@ -270,20 +271,20 @@ namespace ControlLibrary.Common
                 // MSB > 89 50 4E 47 0D 0A 1A 0A < LSB
                 byte[] array = null;
 
-                // lenght
+                // signatureHead
                 array = littleEndianReader.ReadBytes(4);
                 // PNG stores integers big-endian. Reversing lets BitConverter read them on a
                 // little-endian machine. Here the two values are the two halves of the 8-byte PNG
                 // signature.
                 Array.Reverse(array);
-                uint lenght = BitConverter.ToUInt32(array, 0);
+                uint signatureHead = BitConverter.ToUInt32(array, 0);
 
                 // chank type nameをチェック
                 array = littleEndianReader.ReadBytes(4);
                 Array.Reverse(array);
-                uint chankName = BitConverter.ToUInt32(array, 0);
+                uint signatureTail = BitConverter.ToUInt32(array, 0);
 
-                if (0x89504E47 != lenght || 0x0D0A1A0A != chankName)
+                if (0x89504E47 != signatureHead || 0x0D0A1A0A != signatureTail)
                 {
                     // PNGファイルシグネチャじゃない
                     return padding;
