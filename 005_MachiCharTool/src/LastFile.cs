@@ -121,12 +121,11 @@ namespace MachiCharTool
         {
             // The path has the form ApplicationData\CompanyName\ProductName\file name, matching
             // the folder created before reading and writing.
-            string settingPath = Path.Combine(
+            return Path.Combine(
                 Environment.GetFolderPath(
                     Environment.SpecialFolder.ApplicationData),
                 Application.CompanyName + @"\" +
                 Application.ProductName + @"\" + this._filename);
-            return settingPath;
         }
 
         /// <summary>

@@ -301,7 +301,7 @@ namespace MachiCharTool.Common
                 // This test can never be true, because no number is both at least 100 and below
                 // 100, so every found condition goes to the else branch. int.Parse still throws
                 // when a SerialNo is not numeric.
-                if (100 <= int.Parse(condData.SerialNo) && int.Parse(condData.SerialNo) < 100)
+                if ((int)MachiCharDef.DetailData.NoChildSerial <= int.Parse(condData.SerialNo) && int.Parse(condData.SerialNo) < (int)MachiCharDef.DetailData.StaticSerial)
                 {
                     //何もしない
                 }
@@ -353,15 +353,15 @@ namespace MachiCharTool.Common
         /// <param name="mascotId">マスコットID</param>
         /// <param name="speed">速度</param>
         /// <param name="popupId">ポップアップID</param>
-        /// <param name="dataList">イベントデータリスト</param>
+        /// <param name="patternData">イベントデータリスト</param>
         public static void AddEmulatorPatternData(EmulatorPatternData.PatternType type,
                                    string mascotId, int? speed,
-                                   string popupId, ref EmulatorPatternData dataList)
+                                   string popupId, ref EmulatorPatternData patternData)
         {
             //idからmascotデータをコピー
             MachiCharTool.Data.MascotData inMascot = TargetEmuData.Detail.MascotData.Where(
                 x => x.SerialNo == mascotId).SingleOrDefault<MachiCharTool.Data.MascotData>();
-            // Every early return leaves dataList untouched. Callers then read its Mascot, which is
+            // Every early return leaves patternData untouched. Callers then read its Mascot, which is
             // still null on a fresh EmulatorPatternData, or which still holds data from an earlier
             // call on the same object.
             if (inMascot == null)
@@ -404,12 +404,12 @@ namespace MachiCharTool.Common
                 }
             }
 
-            dataList.Mascot = new MachiCharTool.Data.MascotData();
-            dataList.Pattern = type;
-            dataList.Mascot.AnimationInfo = anim;
+            patternData.Mascot = new MachiCharTool.Data.MascotData();
+            patternData.Pattern = type;
+            patternData.Mascot.AnimationInfo = anim;
             // The popup is a field-by-field copy, so later text changes in SetPopupData and
             // ConvertPopupData do not touch the stored PopupData.
-            dataList.Popup = (inPopup == null) ? null : new PopupData
+            patternData.Popup = (inPopup == null) ? null : new PopupData
             {
                 SerialNo = inPopup.SerialNo,
                 Image = inPopup.Image,
@@ -418,15 +418,15 @@ namespace MachiCharTool.Common
             };
             // When no speed is given, which is always the case for STAY and POPUP calls here, the
             // pattern speed defaults to 36.
-            dataList.Speed = (speed != null) ? (int)speed : 36;
+            patternData.Speed = (speed != null) ? (int)speed : 36;
         }
 
         /// <summary>
         /// 通常マスコットのポップアップを表示するデータを設定する。
         /// </summary>
         /// <param name="commonEv">イベントクラス</param>
-        /// <param name="targetList">設定を展開するクラス</param>
-        public static void SetPopupData(CommonEvent commonEv, ref EmulatorPatternData targetList)
+        /// <param name="patternData">設定を展開するクラス</param>
+        public static void SetPopupData(CommonEvent commonEv, ref EmulatorPatternData patternData)
         {
             InformationEvent infoEvent = GetInformationDefBaseData();
             // This reads the first base entry of the information event whose ActionNo is "00".
@@ -468,7 +468,7 @@ namespace MachiCharTool.Common
             }
 
             // The built-in default only fills gaps in the configured popup; see ConvertPopupData.
-            targetList.Popup = ConvertPopupData(commonEv, pop, targetList.Popup);
+            patternData.Popup = ConvertPopupData(commonEv, pop, patternData.Popup);
         }
 
         /// <summary>
@@ -1195,36 +1195,36 @@ namespace MachiCharTool.Common
         public static BaseWeatherElement ConvertBaseWeatherData(BaseWeather baseData,
             int weatherIndex)
         {
-            BaseWeatherElement replaceWeathEle = null;
+            BaseWeatherElement weatherElement = null;
             switch (weatherIndex)
             {
                 //晴れ
                 case 0:
-                    replaceWeathEle = baseData.Sunny;
+                    weatherElement = baseData.Sunny;
                     break;
                 //曇り
                 case 1:
-                    replaceWeathEle = baseData.Cloudy;
+                    weatherElement = baseData.Cloudy;
                     break;
                 //雨
                 case 2:
-                    replaceWeathEle = baseData.Rain;
+                    weatherElement = baseData.Rain;
                     break;
                 //豪雨
                 case 3:
-                    replaceWeathEle = baseData.HeavyRain;
+                    weatherElement = baseData.HeavyRain;
                     break;
                 //雪
                 case 4:
-                    replaceWeathEle = baseData.Snow;
+                    weatherElement = baseData.Snow;
                     break;
                 //雷雨
                 case 5:
-                    replaceWeathEle = baseData.Thunder;
+                    weatherElement = baseData.Thunder;
                     break;
             }
 
-            return replaceWeathEle;
+            return weatherElement;
         }
         /// <summary>
         /// ポップアップデータを必要な内容を埋めて返す
@@ -1284,10 +1284,8 @@ namespace MachiCharTool.Common
         private static InformationEvent GetInformationDefBaseData()
         {
             // This throws when no information event has ActionNo "00".
-            InformationEvent data = TargetEmuData.Event.InformationList.Where(
+            return TargetEmuData.Event.InformationList.Where(
                 x => x.ActionNo == "00").First<InformationEvent>();
-
-            return data;
         }
 
         /// <summary>
@@ -1369,13 +1367,13 @@ namespace MachiCharTool.Common
                     {
                         // The condition data numbers weekdays from 1 = Sunday to 7 = Saturday,
                         // while DayOfWeek starts at 0, so each case is mapped explicitly.
-                        case DayOfWeek.Sunday: ret &= 1 == condData.Week.Value; break;
-                        case DayOfWeek.Monday: ret &= 2 == condData.Week.Value; break;
-                        case DayOfWeek.Tuesday: ret &= 3 == condData.Week.Value; break;
-                        case DayOfWeek.Wednesday: ret &= 4 == condData.Week.Value; break;
-                        case DayOfWeek.Thursday: ret &= 5 == condData.Week.Value; break;
-                        case DayOfWeek.Friday: ret &= 6 == condData.Week.Value; break;
-                        case DayOfWeek.Saturday: ret &= 7 == condData.Week.Value; break;
+                        case DayOfWeek.Sunday: ret &= XmlConstData.WEEK_SUNDAY == condData.Week.Value; break;
+                        case DayOfWeek.Monday: ret &= XmlConstData.WEEK_MONDAY == condData.Week.Value; break;
+                        case DayOfWeek.Tuesday: ret &= XmlConstData.WEEK_TUESDAY == condData.Week.Value; break;
+                        case DayOfWeek.Wednesday: ret &= XmlConstData.WEEK_WEDNESDAY == condData.Week.Value; break;
+                        case DayOfWeek.Thursday: ret &= XmlConstData.WEEK_THURSDAY == condData.Week.Value; break;
+                        case DayOfWeek.Friday: ret &= XmlConstData.WEEK_FRIDAY == condData.Week.Value; break;
+                        case DayOfWeek.Saturday: ret &= XmlConstData.WEEK_SATURDAY == condData.Week.Value; break;
                         default: ret = false; break;
                     }
                 }
@@ -1406,16 +1404,16 @@ namespace MachiCharTool.Common
                         // = Dec-Feb.
                         case 3:
                         case 4:
-                        case 5: ret &= 1 == condData.Season.Value; break; // 春
+                        case 5: ret &= XmlConstData.SEASON_SPRING == condData.Season.Value; break; // 春
                         case 6:
                         case 7:
-                        case 8: ret &= 2 == condData.Season.Value; break; // 夏
+                        case 8: ret &= XmlConstData.SEASON_SUMMER == condData.Season.Value; break; // 夏
                         case 9:
                         case 10:
-                        case 11: ret &= 3 == condData.Season.Value; break; // 秋
+                        case 11: ret &= XmlConstData.SEASON_AUTUMN == condData.Season.Value; break; // 秋
                         case 1:
                         case 2:
-                        case 12: ret &= 4 == condData.Season.Value; break; // 冬
+                        case 12: ret &= XmlConstData.SEASON_WINTER == condData.Season.Value; break; // 冬
                         default: ret = false; break;
                     }
                 }

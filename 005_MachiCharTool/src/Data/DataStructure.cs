@@ -156,13 +156,13 @@ namespace MachiCharTool.Data {
 
                     // 音声ファイルの形式
                     int format = 0;
-                    bool isCorrectFormat = checker.ErrorCheck(() => !Common.ErrorCheckUtil.CheckVoiceFormat(format, this.Voice), new Exceptions.TopicInfo(prefix, Messages.Message.ERRMSG_NOT_MP3_FILE));
+                    checker.ErrorCheck(() => !Common.ErrorCheckUtil.CheckVoiceFormat(format, this.Voice), new Exceptions.TopicInfo(prefix, Messages.Message.ERRMSG_NOT_MP3_FILE));
 
                     // マルチバイト文字を含むファイル名でないかのチェック
                     checker.ErrorCheck(() => !Common.ErrorCheckUtil.CheckPicMultibyteFileName(this.Voice), new Exceptions.TopicInfo(prefix, Messages.Message.ERRMSG_MULTIBYTE_SOUND_FILE_NAME));
 
                     // ファイル名が重複していないかのチェック
-                    bool isNotDuplicate = checker.ErrorCheck(() => !Common.ErrorCheckUtil.CheckDuplicateVoice(root, this.Voice), new Exceptions.TopicInfo(prefix, string.Format(Messages.ErrorMessage.ERRDLGMSG_DUPLICATE_FILE, this.Voice)));
+                    checker.ErrorCheck(() => !Common.ErrorCheckUtil.CheckDuplicateVoice(root, this.Voice), new Exceptions.TopicInfo(prefix, string.Format(Messages.ErrorMessage.ERRDLGMSG_DUPLICATE_FILE, this.Voice)));
 
                 }
 

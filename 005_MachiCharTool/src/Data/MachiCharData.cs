@@ -80,7 +80,7 @@ namespace MachiCharTool.Data
 		{
 			// Removes conditions whose serial number is in [NoChildSerial, StaticSerial) and then
 			// adds the full range again, so calling this repeatedly leaves no duplicates.
-			Detail.ConditionData.RemoveAll( removeIndex );
+			Detail.ConditionData.RemoveAll( IsNoChildCondition );
 
 			AddNoChildCondition();
 		}
@@ -88,7 +88,7 @@ namespace MachiCharTool.Data
 		/// <summary>
 		/// NoChild分のConditionDataかどうかを判定する
 		/// </summary>
-		private bool removeIndex( ConditionData cond )
+		private bool IsNoChildCondition( ConditionData cond )
 		{
 			// int.Parse throws when a SerialNo is not numeric.
 			if( ( int.Parse(cond.SerialNo) >= (int)MachiCharDef.DetailData.NoChildSerial )&&

@@ -47,7 +47,7 @@ namespace MachiCharTool.Data
 		{
 			// A shallow copy; because strings are immutable, the copy is independent of the
 			// original.
-			Parameter param = new Parameter()
+			return new Parameter()
 				{
 					Speed = this.Speed,
 					Pitch = this.Pitch,
@@ -55,7 +55,6 @@ namespace MachiCharTool.Data
 					Id = this.Id,
 					Password = this.Password,
 				};
-			return param;
 		}
 
 		/// <summary>
