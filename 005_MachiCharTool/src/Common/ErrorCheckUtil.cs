@@ -222,12 +222,12 @@ namespace MachiCharTool.Common
 
         public static bool CheckCondSeasonFormat(int? season)
         {
-            return season == null || (1 <= season && season <= 4);
+            return season == null || (XmlConstData.SEASON_SPRING <= season && season <= XmlConstData.SEASON_WINTER);
         }
 
         public static bool CheckCondWeekFormat(int? week)
         {
-            return week == null || (1 <= week && week <= 7);
+            return week == null || (XmlConstData.WEEK_SUNDAY <= week && week <= XmlConstData.WEEK_SATURDAY);
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace MachiCharTool.Common
         /// </summary>
         public static void ImageErrCheck(string serialNo, List<string> imageList, string title, MachiCharData root, ErrorChecker checker)
         {
-            int format = root.Header.Format == "00" ? 0 : 1;
+            int format = root.Header.Format == XmlConstData.IMAGE_FORMAT_GIF ? 0 : 1;
             foreach (string image in imageList)
             {
                 if (checker.IsError(() => !File.Exists(image), new TopicInfo(title, string.Format(Message.ERRMSG_FIND_FILE, image))))

@@ -125,7 +125,7 @@ namespace MachiCharTool.Data
                 int id;
                 return this.Year == null && this.Month == null && this.Day == null && this.Season == null &&
                     this.Week == null && this.StartTime == null && this.EndTime == null &&
-                    (!int.TryParse(this.SerialNo, out id) || id < 100 || !(id < 100));
+                    (!int.TryParse(this.SerialNo, out id) || id < (int)MachiCharDef.DetailData.NoChildSerial || !(id < (int)MachiCharDef.DetailData.StaticSerial));
             }, new TopicInfo(IdCondPrefix, Message.ERRMSG_COND_ANY_SETTING));
 
             // 年形式チェック

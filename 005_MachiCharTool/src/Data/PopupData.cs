@@ -72,7 +72,7 @@ namespace MachiCharTool.Data
             if (!checker.IsError(() => !File.Exists(Image), new TopicInfo(ImageTitle, string.Format(MessageXML.ERRMSG_FIND_FILE, Image))))
             {
                 // A header format of "00" requires GIF images. Any other value requires PNG.
-                int format = root.Header.Format == "00" ? 0 : 1;
+                int format = root.Header.Format == XmlConstData.IMAGE_FORMAT_GIF ? 0 : 1;
                 checker.ErrorCheck(() => !ErrorCheckUtil.CheckPicMultibyteFileName(Image), new TopicInfo(ImageTitle, MessageXML.ERRMSG_MULTIBYTE_FILE_NAME));
                 checker.ErrorCheck(() => !ErrorCheckUtil.CheckPicFormat(format, Image), format == 0 ? new TopicInfo(ImageTitle, MessageXML.ERRMSG_NOT_GIF_FILE) : new TopicInfo(ImageTitle, MessageXML.ERRMSG_NOT_PNG_FILE));
                 checker.ErrorCheck(() => !ErrorCheckUtil.IsValidAnimationGifFormat(Image), new TopicInfo(ImageTitle, string.Format(ErrorMessageXML.ERRDLGMSG_INVALID_ANIMATIONGIF, Image)));
