@@ -337,7 +337,7 @@ namespace MachiCharTool.Emulator.Controls
 
                             if (unreadMailEvent != null)
                             {
-                                this.SetCommonEventKind((MachiCharTool.Data.CommonEvent)unreadMailEvent);
+                                this.SetCommonEventKind(unreadMailEvent);
                             }
                         }
                         else
@@ -436,7 +436,7 @@ namespace MachiCharTool.Emulator.Controls
 
 						if (dtUnDetect != null)
 						{
-                            this.SetCommonEventKind((MachiCharTool.Data.VoiceCommonEvent)dtUnDetect);
+                            this.SetCommonEventKind(dtUnDetect);
 						}
 						else
 						{
@@ -457,7 +457,7 @@ namespace MachiCharTool.Emulator.Controls
 
 						if (dtUn != null)
 						{
-                            this.SetCommonEventKind((MachiCharTool.Data.VoiceCommonEvent)dtUn);
+                            this.SetCommonEventKind(dtUn);
 						}
 						else
 						{
@@ -477,7 +477,7 @@ namespace MachiCharTool.Emulator.Controls
 
 						if (dtUndef != null)
 						{
-                            this.SetCommonEventKind((MachiCharTool.Data.VoiceCommonEvent)dtUndef);
+                            this.SetCommonEventKind(dtUndef);
 						}
 						else
 						{
@@ -507,7 +507,7 @@ namespace MachiCharTool.Emulator.Controls
 
                             if (dt != null)
                             {
-                                this.SetCommonEventKind((MachiCharTool.Data.VoiceCommonEvent)dt);
+                                this.SetCommonEventKind(dt);
                             }
                             else
                             {
@@ -527,23 +527,23 @@ namespace MachiCharTool.Emulator.Controls
                         this.InitcmbVoicePattern(MachiCharTool.Emulator.Data.EmulateCondition.EventType.REPLACE_STARTUP);
                         this.cmbVoicePattern.Visible = true;
 
-                        MachiCharTool.Data.VoiceCommonEvent talkAlarm;
+                        MachiCharTool.Data.VoiceCommonEvent startupEvent;
                         if (this.HasNoChildCondition(this.emulateData.Event.Startup))
                         {
                             // 親があれば子を参照する
-                            talkAlarm = this.emulateData.Event.Startup;
+                            startupEvent = this.emulateData.Event.Startup;
                         }
                         else
                         {
                             // 親がなければ00を参照する
-                            talkAlarm = this.emulateData.Event.ConversationList
+                            startupEvent = this.emulateData.Event.ConversationList
                                 .Where(x => x.EventNo == "00")
                                 .SingleOrDefault();
                         }
 
-                        if (talkAlarm != null)
+                        if (startupEvent != null)
                         {
-                            this.SetCommonEventKind(talkAlarm);
+                            this.SetCommonEventKind(startupEvent);
                         }
                         else
                         {
@@ -818,12 +818,12 @@ namespace MachiCharTool.Emulator.Controls
 								// The count is taken first so that First() below runs only when
 								// entry 99 exists. A missing entry instead goes to the "00"
 								// fallback inside SetCommonEventCondList.
-								int dt = this.emulateData.Event.ConversationList
+								int matchCount = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == (99).ToString())
 																.ToArray()
 																.Count();
 
-								if (dt == 0)
+								if (matchCount == 0)
 								{
 									SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)null, this.selectedEventIndex);
 								}
@@ -832,7 +832,7 @@ namespace MachiCharTool.Emulator.Controls
 									MachiCharTool.Data.ConversationEvent convEvent = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == (99).ToString())
 																.First();
-									SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)convEvent, this.selectedEventIndex);
+									SetCommonEventCondList(convEvent, this.selectedEventIndex);
 								}
 							}
 							break;
@@ -845,12 +845,12 @@ namespace MachiCharTool.Emulator.Controls
 							}
 							else
 							{
-								int dt = this.emulateData.Event.ConversationList
+								int matchCount = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == (98).ToString())
 																.ToArray()
 																.Count();
 
-								if (dt == 0)
+								if (matchCount == 0)
 								{
 									SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)null, this.selectedEventIndex);
 								}
@@ -859,7 +859,7 @@ namespace MachiCharTool.Emulator.Controls
 									MachiCharTool.Data.ConversationEvent convEvent = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == (98).ToString())
 																.First();
-									SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)convEvent, this.selectedEventIndex);
+									SetCommonEventCondList(convEvent, this.selectedEventIndex);
 								}
 							}
 							break;
@@ -872,12 +872,12 @@ namespace MachiCharTool.Emulator.Controls
 							}
 							else
 							{
-								int dt = this.emulateData.Event.ConversationList
+								int matchCount = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == (97).ToString())
 																.ToArray()
 																.Count();
 
-								if (dt == 0)
+								if (matchCount == 0)
 								{
 									SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)null, this.selectedEventIndex);
 								}
@@ -886,7 +886,7 @@ namespace MachiCharTool.Emulator.Controls
 									MachiCharTool.Data.ConversationEvent convEvent = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == (97).ToString())
 																.First();
-									SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)convEvent, this.selectedEventIndex);
+									SetCommonEventCondList(convEvent, this.selectedEventIndex);
 								}
 							}
 							break;
@@ -904,12 +904,12 @@ namespace MachiCharTool.Emulator.Controls
 								// The count guards the First() call below. A zero count passes
 								// null, and SetCommonEventCondList then falls back to conversation
 								// "00".
-								int dt = this.emulateData.Event.ConversationList
+								int matchCount = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == (string)this.cmbChildNo.SelectedItem)
 																.ToArray()
 																.Count();
 
-								if (dt == 0)
+								if (matchCount == 0)
 								{
 									this.SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)null, this.selectedEventIndex);
 								}
@@ -918,7 +918,7 @@ namespace MachiCharTool.Emulator.Controls
 									MachiCharTool.Data.ConversationEvent convEvent = this.emulateData.Event.ConversationList
 																.Where(x => x.EventNo == selectEventNo)
 																.First();
-									this.SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)convEvent, this.selectedEventIndex);
+									this.SetCommonEventCondList(convEvent, this.selectedEventIndex);
 								}
 							}
 							break;
@@ -1447,22 +1447,22 @@ namespace MachiCharTool.Emulator.Controls
 				// value map to SLIDE.
 				switch (selectedIndex)
 				{
-					case 1:
+					case ConditionPanelEvent.ACT_KIND_FIX:
 						return MachiCharTool.Emulator.Data.EmulateCondition.ActionType.FIX;
 
-					case 2:
+					case ConditionPanelEvent.ACT_KIND_RANDOM:
 						return MachiCharTool.Emulator.Data.EmulateCondition.ActionType.RANDOM;
 
-					case 3:
+					case ConditionPanelEvent.ACT_KIND_REMOVE:
 						return MachiCharTool.Emulator.Data.EmulateCondition.ActionType.REMOVE;
 
-					case 4:
+					case ConditionPanelEvent.ACT_KIND_EVACUATING:
 						return MachiCharTool.Emulator.Data.EmulateCondition.ActionType.EVACUATING;
 
-					case 5:
+					case ConditionPanelEvent.ACT_KIND_EVACUATED:
 						return MachiCharTool.Emulator.Data.EmulateCondition.ActionType.EVACUATED;
 
-					case 0:
+					case ConditionPanelEvent.ACT_KIND_SLIDE:
 					default:
 						return MachiCharTool.Emulator.Data.EmulateCondition.ActionType.SLIDE;
 				}
@@ -1560,12 +1560,12 @@ namespace MachiCharTool.Emulator.Controls
                     // An empty or missing voice event falls back to conversation entry "00" with base
                     // data. When that is missing too, a single default row is shown and emulation stays
                     // allowed.
-                    int sridCount = this.emulateData.Event.ConversationList
+                    int defaultConversationCount = this.emulateData.Event.ConversationList
                                                 .Where(x => x.EventNo == "00" && x.BaseDataList.Count > 0)
                                                 .Count();
-                    if (0 != sridCount)
+                    if (0 != defaultConversationCount)
                     {
-                        this.SetCommonEventKind((MachiCharTool.Data.VoiceCommonEvent)this.emulateData.Event.ConversationList
+                        this.SetCommonEventKind(this.emulateData.Event.ConversationList
                                         .Where(x => x.EventNo == "00")
                                         .SingleOrDefault());
                         return;
@@ -1630,7 +1630,7 @@ namespace MachiCharTool.Emulator.Controls
 				{
 					// An empty or missing event falls back to information entry "00", listed
 					// through this same method.
-					this.SetCommonEventKind((MachiCharTool.Data.CommonEvent)this.emulateData.Event.InformationList
+					this.SetCommonEventKind(this.emulateData.Event.InformationList
 									.Where(x => x.ActionNo == "00")
 									.SingleOrDefault());
                     return;
@@ -1686,7 +1686,7 @@ namespace MachiCharTool.Emulator.Controls
                 // weather start on 0. Setting the index fires
                 // cmbDuplicatedKind_SelectedIndexChanged before any row exists, so that call lists
                 // nothing.
-                this.InitCombBox(this.cmbDuplicatedKind, MachiCharTool.Emulator.Data.EmulateCondition.ChargeType.EventList.Values.ToArray(), 2);
+                this.InitCombBox(this.cmbDuplicatedKind, MachiCharTool.Emulator.Data.EmulateCondition.ChargeType.EventList.Values.ToArray(), MachiCharTool.Emulator.Data.EmulateCondition.ChargeType.MIDDLE);
 
 				if (null == chargeEvent ||
 					0 == chargeEvent.BaseDataList.Count)
@@ -2010,12 +2010,12 @@ namespace MachiCharTool.Emulator.Controls
 				// value, which IsCommonEventCondDisp rejects. An empty "00" counts as missing.
 				if (commonEvent == null || commonEvent.BaseDataList.Count == 0)
 				{
-                    int sridCount = this.emulateData.Event.ConversationList
+                    int defaultConversationCount = this.emulateData.Event.ConversationList
                             .Where(x => x.EventNo == "00" && x.BaseDataList.Count > 0)
                             .Count();
-                    if (0 != sridCount)
+                    if (0 != defaultConversationCount)
                     {
-                        this.SetCommonEventCondList((MachiCharTool.Data.VoiceCommonEvent)this.emulateData.Event.ConversationList
+                        this.SetCommonEventCondList(this.emulateData.Event.ConversationList
                                         .Where(x => x.EventNo == "00")
                                         .SingleOrDefault(),
                             index
@@ -2049,7 +2049,7 @@ namespace MachiCharTool.Emulator.Controls
 				// were built.
 				if (commonEvent == null || commonEvent.BaseDataList.Count == 0)
 				{
-					this.SetCommonEventCondList((MachiCharTool.Data.CommonEvent)this.emulateData.Event.InformationList
+					this.SetCommonEventCondList(this.emulateData.Event.InformationList
 						.Where(x => x.ActionNo == "00")
 						.SingleOrDefault(), index);
 
@@ -2797,39 +2797,39 @@ namespace MachiCharTool.Emulator.Controls
 			private void IsBaseDefaultCondDisp(MachiCharTool.Data.BaseDefault defBase,
 				int actIndex)
 			{
-				bool dispCond = false;
+				bool noActionData = false;
 
 				// A null entry counts as "no data", so emulation is disabled.
 				if (null == defBase)
 				{
-					dispCond = true;
+					noActionData = true;
 				}
 				else
 				{
 					switch (actIndex)
 					{
 						case ConditionPanelEvent.ACT_KIND_SLIDE:
-							dispCond = ((null != defBase.slideData) ?
+							noActionData = ((null != defBase.slideData) ?
 							false : true);
 							break;
 
 						case ConditionPanelEvent.ACT_KIND_FIX:
-							dispCond = ((null != defBase.fixData) ?
+							noActionData = ((null != defBase.fixData) ?
 							false : true);
 							break;
 
 						case ConditionPanelEvent.ACT_KIND_RANDOM:
-							dispCond = ((null != defBase.randomData) ?
+							noActionData = ((null != defBase.randomData) ?
 							false : true);
 							break;
 
 						default:
-							dispCond = true;
+							noActionData = true;
 							break;
 					}
 				}
 
-				if (dispCond)
+				if (noActionData)
 				{
 					this.DispEventCondList(false, true);
 					return;
@@ -2846,40 +2846,40 @@ namespace MachiCharTool.Emulator.Controls
 			private bool IsReplaceDefaultCondDisp(MachiCharTool.Data.ReplaceDefault defReplace,
 				int actIndex)
 			{
-				bool dispCond = false;
+				bool noActionData = false;
 
 				// A null replace entry is treated like a missing action list: emulation is
 				// disabled and false is returned.
 				if (null == defReplace)
 				{
-					dispCond = true;
+					noActionData = true;
 				}
 				else
 				{
 					switch (actIndex)
 					{
 						case ConditionPanelEvent.ACT_KIND_SLIDE:
-							dispCond = ((null != defReplace.slideData) ?
+							noActionData = ((null != defReplace.slideData) ?
 								false : true);
 							break;
 
 						case ConditionPanelEvent.ACT_KIND_FIX:
-							dispCond = ((null != defReplace.fixData) ?
+							noActionData = ((null != defReplace.fixData) ?
 								false : true);
 							break;
 
 						case ConditionPanelEvent.ACT_KIND_RANDOM:
-							dispCond = ((null != defReplace.randomData) ?
+							noActionData = ((null != defReplace.randomData) ?
 								false : true);
 							break;
 
 						default:
-							dispCond = true;
+							noActionData = true;
 							break;
 					}
 				}
 
-				if (dispCond)
+				if (noActionData)
 				{
 					this.DispEventCondList(false, true);
 				}
@@ -2888,7 +2888,7 @@ namespace MachiCharTool.Emulator.Controls
 					this.DispEventCondList(true, false);
 				}
 
-				return !dispCond;
+				return !noActionData;
 			}
 
             /// <summary>
@@ -2897,53 +2897,53 @@ namespace MachiCharTool.Emulator.Controls
             private void IsBaseShakeCondDisp(MachiCharTool.Data.BaseShake baseShake,
                 int actIndex)
             {
-                bool dispCond = false;
+                bool noActionData = false;
 
                 if (null == baseShake)
                 {
-                    dispCond = true;
+                    noActionData = true;
                 }
                 else
                 {
                     switch (actIndex)
                     {
                         case ConditionPanelEvent.ACT_KIND_SLIDE:
-                            dispCond = ((null != baseShake.Slide) ?
+                            noActionData = ((null != baseShake.Slide) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_FIX:
-                            dispCond = ((null != baseShake.Fix) ?
+                            noActionData = ((null != baseShake.Fix) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_RANDOM:
-                            dispCond = ((null != baseShake.Random) ?
+                            noActionData = ((null != baseShake.Random) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_REMOVE:
-                            dispCond = ((null != baseShake.Remove) ?
+                            noActionData = ((null != baseShake.Remove) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_EVACUATING:
-                            dispCond = ((null != baseShake.Evacuating) ?
+                            noActionData = ((null != baseShake.Evacuating) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_EVACUATED:
-                            dispCond = ((null != baseShake.Evacuated) ?
+                            noActionData = ((null != baseShake.Evacuated) ?
                                 false : true);
                             break;
 
                         default:
-                            dispCond = true;
+                            noActionData = true;
                             break;
                     }
                 }
 
-                if (dispCond)
+                if (noActionData)
                 {
                     this.DispEventCondList(false, true);
                     return;
@@ -2960,53 +2960,53 @@ namespace MachiCharTool.Emulator.Controls
             private bool IsReplaceShakeCondDisp(MachiCharTool.Data.ReplaceShake replaceShake,
                 int actIndex)
             {
-                bool dispCond = false;
+                bool noActionData = false;
 
                 if (null == replaceShake)
                 {
-                    dispCond = true;
+                    noActionData = true;
                 }
                 else
                 {
                     switch (actIndex)
                     {
                         case ConditionPanelEvent.ACT_KIND_SLIDE:
-                            dispCond = ((null != replaceShake.Slide) ?
+                            noActionData = ((null != replaceShake.Slide) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_FIX:
-                            dispCond = ((null != replaceShake.Fix) ?
+                            noActionData = ((null != replaceShake.Fix) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_RANDOM:
-                            dispCond = ((null != replaceShake.Random) ?
+                            noActionData = ((null != replaceShake.Random) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_REMOVE:
-                            dispCond = ((null != replaceShake.Remove) ?
+                            noActionData = ((null != replaceShake.Remove) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_EVACUATING:
-                            dispCond = ((null != replaceShake.Evacuating) ?
+                            noActionData = ((null != replaceShake.Evacuating) ?
                                 false : true);
                             break;
 
                         case ConditionPanelEvent.ACT_KIND_EVACUATED:
-                            dispCond = ((null != replaceShake.Evacuated) ?
+                            noActionData = ((null != replaceShake.Evacuated) ?
                                 false : true);
                             break;
 
                         default:
-                            dispCond = true;
+                            noActionData = true;
                             break;
                     }
                 }
 
-                if (dispCond)
+                if (noActionData)
                 {
                     this.DispEventCondList(false, true);
                 }
@@ -3015,7 +3015,7 @@ namespace MachiCharTool.Emulator.Controls
                     this.DispEventCondList(true, false);
                 }
 
-                return !dispCond;
+                return !noActionData;
             }
 
 
