@@ -149,7 +149,7 @@ namespace MachiCharTool.Emulator.Controls
             InitShakeId(cmbShake);
             // The third argument is the initial selection, so ChargeType.EventList needs at least
             // three entries.
-            InitCombBox(cmbCharge, EmulateCondition.ChargeType.EventList, 2);
+            InitCombBox(cmbCharge, EmulateCondition.ChargeType.EventList, EmulateCondition.ChargeType.MIDDLE);
             InitCombBox(cmbBatteryTemperature, EmulateCondition.BatteryTemperatureType.EventList, 0);
             InitCombBox(cmbIlluminance, EmulateCondition.IlluminanceType.EventList, 0);
             InitCombBox(cmbWeather, EmulateCondition.WeatherType.EventList, 0);
@@ -231,7 +231,7 @@ namespace MachiCharTool.Emulator.Controls
                 else if (this.rdoShake.Checked)
                 {
                     condition.Event = EmulateCondition.EventType.SHAKE;
-                    condition.ShakeIDList = this.GetUnselectedShakeID();
+                    condition.ShakeIDList = this.PickShakeIds();
                 }
                 else if (this.rdoWeather.Checked)
                 {
@@ -542,7 +542,7 @@ namespace MachiCharTool.Emulator.Controls
                 for (int i = 0; i < this.emulateData.Event.ShakeEventList.Count; ++i)
                 {
                     // These items are counts starting at 1, not shake IDs, and
-                    // GetUnselectedShakeID reads them back as a number.
+                    // PickShakeIds reads them back as a number.
                     cmb.Items.Add((i + 1).ToString());
                     if(cmb.Items.Count >= 5)
                     {
@@ -685,28 +685,28 @@ namespace MachiCharTool.Emulator.Controls
         /// most "5". With 7 shake events and "3" picked, three different IDs are drawn at random.
         /// With exactly 3 events and "3" picked, all IDs are returned in list order.
         /// </summary>
-        private List<string> GetUnselectedShakeID()
+        private List<string> PickShakeIds()
         {
             // No selection counts as zero, which returns an empty list.
-            int indexLen = (this.cmbShake.SelectedItem == null) ? 0 : int.Parse(this.cmbShake.SelectedItem as string);
+            int shakeCount = (this.cmbShake.SelectedItem == null) ? 0 : int.Parse(this.cmbShake.SelectedItem as string);
             List<string> result = new List<string>();
-            string index = null;
+            string shakeId = null;
             // When the picked count equals the list size, every ID is taken directly, so the
             // random draw below never runs for that case.
-            if (this.emulateData.Event.ShakeEventList != null && this.emulateData.Event.ShakeEventList.Count == indexLen)
+            if (this.emulateData.Event.ShakeEventList != null && this.emulateData.Event.ShakeEventList.Count == shakeCount)
             {
                 result = this.emulateData.Event.ShakeEventList.Select(q => q.ShakeId).ToList();
             }
             else
             {
                 // Draws with repetition but keeps only IDs not yet in the result. The loop ends
-                // once indexLen distinct ShakeId values have been collected.
-                while (indexLen > result.Count)
+                // once shakeCount distinct ShakeId values have been collected.
+                while (shakeCount > result.Count)
                 {
-                    index = this.emulateData.Event.ShakeEventList[MachiCharDef.RandomObject.Next(0, this.emulateData.Event.ShakeEventList.Count)].ShakeId;
-                    if (!result.Contains(index))
+                    shakeId = this.emulateData.Event.ShakeEventList[MachiCharDef.RandomObject.Next(0, this.emulateData.Event.ShakeEventList.Count)].ShakeId;
+                    if (!result.Contains(shakeId))
                     {
-                        result.Add(index);
+                        result.Add(shakeId);
                     }
                 }
             }

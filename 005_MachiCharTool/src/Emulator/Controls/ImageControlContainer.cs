@@ -96,7 +96,7 @@ namespace MachiCharTool.Emulator.Controls {
         private void StartEvacuatingEvent() {
             foreach (ImageControl c in this.Controls) {
                 if (c is IEvacuatableControl && (c as IEvacuatableControl).IsEvacuatable) {
-                    (c as IEvacuatableControl).SetEvacuateAnimation(0);
+                    (c as IEvacuatableControl).SetEvacuateAnimation((int)MascotDataType.EVACUATE_EVENTTYPE.FLICK);
                 }
             }
             this.lastTick = DateTime.Now.Ticks;
@@ -161,7 +161,7 @@ namespace MachiCharTool.Emulator.Controls {
             this.lastTick = DateTime.Now.Ticks;
             foreach (ImageControl c in this.Controls) {
                 if (c is IEvacuatableControl && (c as IEvacuatableControl).IsEvacuatable) {
-                    (c as IEvacuatableControl).SetEvacuateAnimation(1);
+                    (c as IEvacuatableControl).SetEvacuateAnimation((int)MascotDataType.EVACUATE_EVENTTYPE.BACK);
                 }
             }
             this.flickTimer.Stop();
@@ -240,7 +240,7 @@ namespace MachiCharTool.Emulator.Controls {
                 if (!this.isEvacuating) {
                     foreach (ImageControl c in this.Controls) {
                         if (c is IEvacuatableControl && (c as IEvacuatableControl).IsEvacuatable) {
-                            (c as IEvacuatableControl).SetEvacuateAnimation(0);
+                            (c as IEvacuatableControl).SetEvacuateAnimation((int)MascotDataType.EVACUATE_EVENTTYPE.FLICK);
                             this.isEvacuating = true;
                         }
                     }
@@ -275,7 +275,7 @@ namespace MachiCharTool.Emulator.Controls {
                 if (this.isEvacuating) {
                     foreach (ImageControl c in this.Controls) {
                         if (c is IEvacuatableControl && (c as IEvacuatableControl).IsEvacuatable) {
-                            (c as IEvacuatableControl).SetEvacuateAnimation(1);
+                            (c as IEvacuatableControl).SetEvacuateAnimation((int)MascotDataType.EVACUATE_EVENTTYPE.BACK);
                         }
                     }
                     this.isEvacuating = false;
@@ -307,7 +307,7 @@ namespace MachiCharTool.Emulator.Controls {
                                                             c.Size.Width,
                                                             c.Size.Height);
                         if (clickArea.Contains((e as MouseEventArgs).Location)) {
-                            this.selectedControl = (ImageControl)c;
+                            this.selectedControl = c;
                         }
                     }
                 }

@@ -159,12 +159,12 @@ namespace MachiCharTool.Emulator.Controls
                 randomMoveTime = GetRandomMoveTime();
             }
 
-            HorizontalDirectionType beforeHorizonType;
+            HorizontalDirectionType newHorizontalDirection;
             // FIX actions stand still, and the 15000 ms threshold keeps the wander branches in
             // OnTick from firing before the next animation change.
             if (mData.type == ActionType.FIX)
             {
-                beforeHorizonType = HorizontalDirectionType.STAY;
+                newHorizontalDirection = HorizontalDirectionType.STAY;
                 currentVerticalDirection = VerticalDirectionType.STAY;
                 randomMoveTime = 15 * 1000;
             }
@@ -176,16 +176,16 @@ namespace MachiCharTool.Emulator.Controls
                 // the wider side.
                 if (this.Location.X + this.Size.Width / 2 < (MovableArea.Width + this.Size.Width) / 2 + MovableArea.X)
                 {
-                    beforeHorizonType = HorizontalDirectionType.RIGHT;
+                    newHorizontalDirection = HorizontalDirectionType.RIGHT;
                 }
                 else
                 {
-                    beforeHorizonType = HorizontalDirectionType.LEFT;
+                    newHorizontalDirection = HorizontalDirectionType.LEFT;
                 }
                 ChangeVerticalDirection();
             }
 
-            currentHorizontalDirection = beforeHorizonType;
+            currentHorizontalDirection = newHorizontalDirection;
 
             if (container != null)
             {
@@ -202,7 +202,7 @@ namespace MachiCharTool.Emulator.Controls
         private void MoveLocation()
         {
             long nowTick = DateTime.Now.Ticks;
-            long elapseTime = (nowTick - lastTick) / 10000;
+            long elapseTime = (nowTick - lastTick) / TimeSpan.TicksPerMillisecond;
             MascotData mData = imageData[currentDataIndex].mascotDataList[currentActionIndex];
 
             float newX = locationF.X;
@@ -324,24 +324,24 @@ namespace MachiCharTool.Emulator.Controls
                 }
 
                 //アニメーションの変更
-                long tmpTime = (DateTime.Now.Ticks - animationChangeTick) / 10000;
+                long elapsedMilliseconds = (DateTime.Now.Ticks - animationChangeTick) / TimeSpan.TicksPerMillisecond;
                 // The change is skipped when only one event with one action exists, since
                 // SelectAnimation could not find a different pair.
-                if (tmpTime >= 15000 && (imageData.Count() > 1 || imageData[0].mascotDataList.Count() > 1))
+                if (elapsedMilliseconds >= 15000 && (imageData.Count() > 1 || imageData[0].mascotDataList.Count() > 1))
                 {
                     SelectAnimation();
                     SetAnimationList();
                     animationChangeTick = DateTime.Now.Ticks;
                 }
                 //遷移後一定時間経過でアニメーションを再開する。
-                else if (tmpTime >= 2000 && IsEvacuated)
+                else if (elapsedMilliseconds >= 2000 && IsEvacuated)
                 {
                     SelectAnimation();
                     SetAnimationList();
                     IsEvacuated = false;
                     animationChangeTick = DateTime.Now.Ticks;
                 }
-                else if (tmpTime >= 2000 && IsRemove)
+                else if (elapsedMilliseconds >= 2000 && IsRemove)
                 {
                     // Raised once, because the flags are cleared afterwards. With no handler
                     // attached, IsRemove stays true and this check repeats each tick.
@@ -359,7 +359,7 @@ namespace MachiCharTool.Emulator.Controls
                     {
                         // randomMoveTime is a running threshold measured from animationChangeTick,
                         // so it grows with += instead of being reset.
-                        if (tmpTime >= randomMoveTime)
+                        if (elapsedMilliseconds >= randomMoveTime)
                         {
                             ChangeHorizontalDirection();
                             ChangeVerticalDirection();
@@ -368,7 +368,7 @@ namespace MachiCharTool.Emulator.Controls
                     }
                     else if (imageData[currentDataIndex].mascotDataList[currentActionIndex].type == ActionType.NONCHANGE)
                     {
-                        if (tmpTime >= randomMoveTime)
+                        if (elapsedMilliseconds >= randomMoveTime)
                         {
                             ChangeVerticalDirection();
                             randomMoveTime += GetRandomMoveTime();
@@ -518,14 +518,14 @@ namespace MachiCharTool.Emulator.Controls
         private void MoveByFlick()
         {
             long nowTick = DateTime.Now.Ticks;
-            long elapseTime = (nowTick - lastTick) / 10000;
+            long elapseTime = (nowTick - lastTick) / TimeSpan.TicksPerMillisecond;
 
             float newX = locationF.X;
             float newY = locationF.Y;
 
             if (currentHorizontalDirection == HorizontalDirectionType.LEFT)
             {
-                newX = LocationF.X - elapseTime * 1000f / 1000f;
+                newX = LocationF.X - (float)elapseTime * FLICKSPEED / 1000f;
 
                 if (newX <= this.MovableArea.X)
                 {
@@ -536,7 +536,7 @@ namespace MachiCharTool.Emulator.Controls
             }
             else if (currentHorizontalDirection == HorizontalDirectionType.RIGHT)
             {
-                newX = LocationF.X + elapseTime * 1000f / 1000f;
+                newX = LocationF.X + (float)elapseTime * FLICKSPEED / 1000f;
 
                 if (newX >= MovableArea.Width + MovableArea.X)
                 {
@@ -549,7 +549,7 @@ namespace MachiCharTool.Emulator.Controls
             {
                 if (currentVerticalDirection == VerticalDirectionType.DOWN)
                 {
-                    newY = locationF.Y + elapseTime * 1000L / 1000f;
+                    newY = locationF.Y + elapseTime * FLICKSPEED / 1000f;
 
                     if (newY >= MovableArea.Height + MovableArea.Y)
                     {
@@ -560,7 +560,7 @@ namespace MachiCharTool.Emulator.Controls
                 }
                 else if (currentVerticalDirection == VerticalDirectionType.UP)
                 {
-                    newY = locationF.Y - elapseTime * 1000L / 1000f;
+                    newY = locationF.Y - elapseTime * FLICKSPEED / 1000f;
 
                     if (newY <= MovableArea.Y)
                     {

@@ -183,7 +183,7 @@ namespace MachiCharTool.Emulator.Creator
 
             pictureBox.Image = backImg;
             // Z order 1 keeps the background behind the mascot.
-            pictureBox.ZOrder = 1;
+            pictureBox.ZOrder = ZOrder.ZORDER_LEVEL1;
             pictureBox.Location = new Point(x, y);
 
             return pictureBox == null ? null : pictureBox;

@@ -321,7 +321,7 @@ namespace MachiCharTool.Emulator.Creator {
             /// なしNo＝0
             /// 未読数＝メール受信数
             /// 条件：Max(x | x <= なしNo)
-            UnreadMailEvent memeEvent = null;
+            UnreadMailEvent selectedMail = null;
             // EventNumber must parse as an int; a non-numeric value makes int.Parse throw before
             // any lookup.
             int emuUnreadNum = int.Parse(EventDataReader.Condition.EventNumber);
@@ -333,17 +333,17 @@ namespace MachiCharTool.Emulator.Creator {
 
                         // On equal UnreadCnt the first entry in list order wins, because only a
                         // strictly larger count replaces the current pick.
-                        if (memeEvent != null && !(memeEvent.UnreadCnt < unreadMail.UnreadCnt)) {
+                        if (selectedMail != null && !(selectedMail.UnreadCnt < unreadMail.UnreadCnt)) {
                             continue;
                         }
-                        memeEvent = unreadMail;
+                        selectedMail = unreadMail;
                     }
                 }
             }
 
             // When no entry qualifies (empty list, or every UnreadCnt above the count), a null is
             // passed and ReadCommonEventData falls back to the action-00 information event.
-            return ReadCommonEventData(memeEvent);
+            return ReadCommonEventData(selectedMail);
         }
 
         /// --------------------------------------------------

@@ -201,7 +201,7 @@ namespace MachiCharTool.Emulator.Creator
 			srcBack.Height = (int)(srcBack.Height * condition.Magnification);
 			srcBack.Width = (int)(srcBack.Width * condition.Magnification);
 			srcBack.Image = image;
-			srcBack.ZOrder = 1;
+			srcBack.ZOrder = ZOrder.ZORDER_LEVEL1;
 
 			if (srcBack == null)
 			{
@@ -369,7 +369,7 @@ namespace MachiCharTool.Emulator.Creator
 				{
 					// Reached only when no replace entry matched and no base entry converted for
 					// the current charge index.
-					EventDataReader.Condition.ChargeIndex = 2;
+					EventDataReader.Condition.ChargeIndex = EmulateCondition.ChargeType.MIDDLE;
 					// Recursing with ChargeIndex forced to 2 retries the lookup with that index;
 					// this also changes the shared condition for later reads. If index 2 also
 					// converts nothing, the call repeats with the same state and never ends.
@@ -533,13 +533,13 @@ namespace MachiCharTool.Emulator.Creator
 			{
 				foreach (var data in eventData.BaseDataList)
 				{
-					var baseIll = EventDataReader.ConvertBaseShakeData(data);
-					if (baseIll == null)
+					var baseShake = EventDataReader.ConvertBaseShakeData(data);
+					if (baseShake == null)
 					{
 						continue;
 					}
 
-					dataList.Add(new EventData { mascotDataList = EventDataReader.CreateBaseDefaultMascotData(baseIll) });
+					dataList.Add(new EventData { mascotDataList = EventDataReader.CreateBaseDefaultMascotData(baseShake) });
 				}
 			}
 

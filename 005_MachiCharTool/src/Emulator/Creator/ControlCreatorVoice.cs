@@ -424,9 +424,7 @@ namespace MachiCharTool.Emulator.Creator
 			singleImage.Size = new Size((int)(condition.Magnification * condition.PhoneCondition.Pix_DispSize.Width), (int)(condition.Magnification * condition.PhoneCondition.Pix_DispSize.Height));
 			singleImage.ZOrder = 10;
 
-			List<ImageControl> darkScreenControl = new List<ImageControl>() { singleImage };
-
-			return darkScreenControl;
+			return new List<ImageControl>() { singleImage };
 		}
 		#endregion
 

@@ -230,7 +230,7 @@ namespace MachiCharTool.Emulator.Data
             IlluminanceIndex = IlluminanceType.HIGH;
             ShakeIDList = new List<string>();
             // 0 is WeatherType.SUNNY.
-            WeatherIndex = 0;
+            WeatherIndex = WeatherType.SUNNY;
         }
 
         /// <summary>

@@ -483,16 +483,16 @@ namespace MachiCharTool.Emulator.Data
         }
 
         /// <summary>
-        /// Converts dp to pixels. pix_H is the physical width in inches, found from the diagonal
+        /// Converts dp to pixels. widthInches is the physical width in inches, found from the diagonal
         /// and the aspect ratio. For example, 1080x1920 at 5 inches gives a width of about 2.45
         /// inches and about 441 px per inch, so 72dp becomes (int)(441/160*72) = 198px.
         /// </summary>
         private int CalcDpSize(float objSize)
         {
             double aspectRatio = (double)Pix_DispSize.Height / (double)Pix_DispSize.Width;
-            double pix_H = Math.Sqrt((Inch_DispSize * Inch_DispSize) / ((aspectRatio * aspectRatio) + 1));
+            double widthInches = Math.Sqrt((Inch_DispSize * Inch_DispSize) / ((aspectRatio * aspectRatio) + 1));
             // The result is truncated toward zero, not rounded.
-            return (int)((double)Pix_DispSize.Width / pix_H / 160d * objSize);
+            return (int)((double)Pix_DispSize.Width / widthInches / 160d * objSize);
         }
 
         /// <summary>
@@ -501,8 +501,8 @@ namespace MachiCharTool.Emulator.Data
         private bool WidthOvers360dp()
         {
             double aspectRatio = (double)Pix_DispSize.Height / (double)Pix_DispSize.Width;
-            double pix_H = Math.Sqrt((Inch_DispSize * Inch_DispSize) / ((aspectRatio * aspectRatio) + 1));
-            double screenDensity = (double)Pix_DispSize.Width / pix_H;
+            double widthInches = Math.Sqrt((Inch_DispSize * Inch_DispSize) / ((aspectRatio * aspectRatio) + 1));
+            double screenDensity = (double)Pix_DispSize.Width / widthInches;
             // The screen width in dp. In the 1080x1920, 5-inch example, 160/441*1080 is about 392,
             // so it counts as wide.
             int dpSize = (int)(160 / screenDensity * (double)Pix_DispSize.Width);
