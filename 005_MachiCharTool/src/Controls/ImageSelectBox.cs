@@ -49,7 +49,7 @@ namespace MachiCharTool.Controls
 
             // Header format "00" limits browsing to GIF files, and any other value limits it to
             // PNG.
-            if (DataManager.Instance.EditCharData.Header.Format == "00")
+            if (DataManager.Instance.EditCharData.Header.Format == XmlConstData.IMAGE_FORMAT_GIF)
             {
                 fd.Filter = MachiCharDef.REFER_GIFFILE_FILTER;
             }
@@ -264,8 +264,8 @@ namespace MachiCharTool.Controls
                 {
                     // Each frame is activated in turn, which leaves the last frame active on
                     // return.
-                    for (int iii = 0; iii < image.GetFrameCount(System.Drawing.Imaging.FrameDimension.Time); iii++)
-                        image.SelectActiveFrame(System.Drawing.Imaging.FrameDimension.Time, iii);
+                    for (int frame = 0; frame < image.GetFrameCount(System.Drawing.Imaging.FrameDimension.Time); frame++)
+                        image.SelectActiveFrame(System.Drawing.Imaging.FrameDimension.Time, frame);
                 }
                 return image;
             }
@@ -392,8 +392,7 @@ namespace MachiCharTool.Controls
 
             lstFile.Items.Clear();
 
-            lstFile.Items.AddRange((from ListViewItem x in upper.Concat(selected).Concat(lower)
-                                    select x).ToArray());
+            lstFile.Items.AddRange(upper.Concat(selected).Concat(lower).ToArray());
 
             // The items are re-added after Clear, so selection is set again explicitly. This keeps
             // the moved block selected for the next click.
@@ -401,11 +400,11 @@ namespace MachiCharTool.Controls
             {
                 if (selected.Contains(lstFile.Items[i]))
                 {
-                    (lstFile.Items[i] as ListViewItem).Selected = true;
+                    lstFile.Items[i].Selected = true;
                 }
                 else
                 {
-                    (lstFile.Items[i] as ListViewItem).Selected = false;
+                    lstFile.Items[i].Selected = false;
                 }
             }
 

@@ -530,9 +530,9 @@ namespace MachiCharTool.Controls
         /// <summary>
         /// 指定したアイテムを削除してよいかどうかを返却するメソッド
         /// </summary>
-        /// <param name="selectedIndex">削除対象のシリアル番号</param>
+        /// <param name="serialNo">削除対象のシリアル番号</param>
         /// <returns>削除してよい場合はTrue</returns>
-        public virtual bool IsDeleteOk(int selectedIndex)
+        public virtual bool IsDeleteOk(int serialNo)
         {
             // The parameter is the serial number of the item, not its list position.
             return false;
@@ -663,7 +663,7 @@ namespace MachiCharTool.Controls
             this.SelectedIndex = -1;
             // The DataChanged handler is detached while the initial data is created, so loading is
             // not reported as an edit. It is put back further down.
-            EventHandler temp = DataChanged;
+            EventHandler savedDataChanged = DataChanged;
             DataChanged = null;
 
             this.dicControlItem = new Dictionary<ControlContainer, Control>();
@@ -695,7 +695,7 @@ namespace MachiCharTool.Controls
             SetPageBtn(this.PageIndex);
 
             // This reattaches the handler saved above.
-            DataChanged = temp;
+            DataChanged = savedDataChanged;
 
             lstMascot.Visible = true;
 
@@ -728,7 +728,7 @@ namespace MachiCharTool.Controls
                 info = lstMascot.Items.Count.ToString("00");
             }
             // ●コンテナにフォームコントロールを乗せてコンテナの情報を編集
-            ControlContainer temp = new ControlContainer()
+            ControlContainer container = new ControlContainer()
             {
                 IsVisibleInformation = true,
                 Information = info,
@@ -737,16 +737,16 @@ namespace MachiCharTool.Controls
             };
 
             // ●追加したフォームを連想配列に保存
-            dicControlItem[temp] = content;
+            dicControlItem[container] = content;
 
             // ●イベントを連携
-            temp.ItemClick += new EventHandler(this.cont_Click);
+            container.ItemClick += new EventHandler(this.cont_Click);
             // Both handlers are attached to every item, so clicks and arrow keys reach cont_Click
             // and cont_KeyDown.
-            temp.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
+            container.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
 
             // ●新しくできたアイテムをListに追加
-            lstMascot.Items.Add(temp);
+            lstMascot.Items.Add(container);
         }
 
         /// <summary>
@@ -789,18 +789,18 @@ namespace MachiCharTool.Controls
             // SelectedIndex must be valid; with -1 the indexer throws before the later check.
             if (lstMascot.Items[this.SelectedIndex] is ControlContainer)
             {
-                ControlContainer temp = lstMascot.Items[this.SelectedIndex] as ControlContainer;
-                Control panel = temp.Content;
+                ControlContainer container = lstMascot.Items[this.SelectedIndex] as ControlContainer;
+                Control panel = container.Content;
 
                 // SelectedIndexが初期化されている場合は無効
                 if (-1 != this.SelectedIndex)
                 {
-                    temp.IsSelected = false;
+                    container.IsSelected = false;
                 }
                 // The item leaves the list before the count is checked, so a count of 0 below
                 // means this page is now empty.
-                dicControlItem.Remove(temp);
-                lstMascot.Items.Remove(temp);
+                dicControlItem.Remove(container);
+                lstMascot.Items.Remove(container);
 
                 string strSerial = string.Empty;
                 if (panel is MascotItem)
@@ -808,7 +808,7 @@ namespace MachiCharTool.Controls
                     // ●マスコットデータの場合
                     strSerial = (panel as MascotItem).EditData.SerialNo;
                     var delData
-                        = (from MascotData w in DataManager.Instance.EditCharData.Detail.MascotData
+                        = (from w in DataManager.Instance.EditCharData.Detail.MascotData
                            where w.SerialNo == strSerial
                            select w).SingleOrDefault();
 
@@ -851,7 +851,7 @@ namespace MachiCharTool.Controls
                     // ●ポップアップデータの場合
                     strSerial = (panel as PopupItem).EditData.SerialNo;
                     var delData
-                        = (from PopupData w in DataManager.Instance.EditCharData.Detail.PopupData
+                        = (from w in DataManager.Instance.EditCharData.Detail.PopupData
                            where w.SerialNo == strSerial
                            select w).SingleOrDefault();
 
@@ -885,7 +885,7 @@ namespace MachiCharTool.Controls
                     // ●反応条件テキストデータの場合
                     strSerial = (panel as ConditionItem).EditData.SerialNo;
                     var delData
-                        = (from ConditionData w in DataManager.Instance.EditCharData.Detail.ConditionData
+                        = (from w in DataManager.Instance.EditCharData.Detail.ConditionData
                            where w.SerialNo == strSerial
                            select w).SingleOrDefault();
 

@@ -33,11 +33,11 @@ namespace MachiCharTool.Dialogs
 		public int SerialNo { get { return serialNo; } }
 
 		#region constructor
-		public MascotSelectDialog(int defIndex)
+		public MascotSelectDialog(int initialSerialNo)
 		{
 			InitializeComponent();
 			// The argument is a serial number to preselect, not a list index.
-			serialNo = defIndex;
+			serialNo = initialSerialNo;
 			Icon = Properties.Resources.old_machichartoolicon;
 			// マスコットは100件までなのでページ移動はしない
 			lstMascot.IsVisibleNextViewButton = false;
@@ -119,7 +119,7 @@ namespace MachiCharTool.Dialogs
 		/// </summary>
 		private ControlContainer AddItem(Control content, string information)
 		{
-			ControlContainer tempCont = new ControlContainer()
+			ControlContainer container = new ControlContainer()
 			{
 				IsVisibleInformation = 0 < information.Length,
 				Information = information,
@@ -127,10 +127,10 @@ namespace MachiCharTool.Dialogs
 				IsSelected = false,
 				TabStop = false
 			};
-			tempCont.ItemClick += new EventHandler(this.cont_Click);
-			tempCont.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
-			this.lstMascot.Items.Add(tempCont);
-			return tempCont;
+			container.ItemClick += new EventHandler(this.cont_Click);
+			container.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
+			this.lstMascot.Items.Add(container);
+			return container;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -30,11 +30,11 @@ namespace MachiCharTool.Dialogs
 		public int SerialNo { get { return serialNo; } }
 
 		#region constructor
-		public PopupSelectDialog(int defIndex)
+		public PopupSelectDialog(int initialSerialNo)
 		{
 			InitializeComponent();
 			// The argument is a serial number to preselect, not a list index.
-			serialNo = defIndex;
+			serialNo = initialSerialNo;
 			Icon = Properties.Resources.old_machichartoolicon;
 			// Overrides the designer, which makes both paging buttons visible.
 			lstPopup.IsVisibleNextViewButton = false;
@@ -207,7 +207,7 @@ namespace MachiCharTool.Dialogs
 				Text = blankMessage
 			};
 
-			ControlContainer tempCont = new ControlContainer()
+			ControlContainer container = new ControlContainer()
 			{
 				IsVisibleInformation = false,
 				Information = string.Empty,
@@ -216,12 +216,12 @@ namespace MachiCharTool.Dialogs
 				TabStop = false
 			};
 
-			tempCont.AdjustContentCenter();
+			container.AdjustContentCenter();
 
 			if (0 < DataManager.Instance.EditCharData.Detail.PopupData.Count)
 			{
-				tempCont.ItemClick += new EventHandler(this.cont_Click);
-				tempCont.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
+				container.ItemClick += new EventHandler(this.cont_Click);
+				container.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
 
 				if (this.selectedIndex == 0)
 				{
@@ -235,7 +235,7 @@ namespace MachiCharTool.Dialogs
 				this.selectedIndex = -1;
 			}
 
-			this.lstPopup.Items.Add(tempCont);
+			this.lstPopup.Items.Add(container);
 		}
 
 		/// <summary>
@@ -243,7 +243,7 @@ namespace MachiCharTool.Dialogs
 		/// </summary>
 		private void AddItem(Control content)
 		{
-			ControlContainer tempCont = new ControlContainer()
+			ControlContainer container = new ControlContainer()
 			{
 				IsVisibleInformation = true,
 				Information = ((PopupItem)content).EditData.SerialNo,
@@ -252,9 +252,9 @@ namespace MachiCharTool.Dialogs
 				TabStop = false
 			};
 
-			tempCont.ItemClick += new EventHandler(this.cont_Click);
-			tempCont.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
-			this.lstPopup.Items.Add(tempCont);
+			container.ItemClick += new EventHandler(this.cont_Click);
+			container.ItemKeyDown += new KeyEventHandler(this.cont_KeyDown);
+			this.lstPopup.Items.Add(container);
 		}
 
 		public int GetPopupSerialNo()
@@ -315,7 +315,7 @@ namespace MachiCharTool.Dialogs
 			//以前選択したものを選択状態にする
 			for (int i = 1; i < this.lstPopup.Items.Count; i++)
 			{
-				int cnt = 0;
+				int serial = 0;
 
 				if (this.lstPopup.Items[i] is ControlContainer)
 				{
@@ -325,9 +325,9 @@ namespace MachiCharTool.Dialogs
 					{
 						PopupItem pop = (PopupItem)cont.Content;
 
-						if (int.TryParse(pop.EditData.SerialNo, out cnt))
+						if (int.TryParse(pop.EditData.SerialNo, out serial))
 						{
-							if (cnt == this.serialNo)
+							if (serial == this.serialNo)
 							{
 								this.selectedIndex = i;
 								break;

@@ -237,11 +237,11 @@ namespace MachiCharTool.Controls.Condition
 		/// <summary>
 		/// 削除前の前処理（イベントのcondition_idで使用中の反応条件は削除できない）
 		/// </summary>
-		/// <param name="SelectedIndex">削除する反応条件の番号</param>
+		/// <param name="serialNo">削除する反応条件の番号</param>
 		/// <returns>true:削除する false:削除しない</returns>
-		public override bool IsDeleteOk(int SelectedIndex)
+		public override bool IsDeleteOk(int serialNo)
 		{
-			if (DataManager.Instance.IsUsed(SelectedIndex, "condition_id", e => true))
+			if (DataManager.Instance.IsUsed(serialNo, "condition_id", e => true))
 			{
 				MachiCharMethod.ShowMessageBox(Message.ERRMSG_COND_USED_IMAGE, Message.MSG_TITLE_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;

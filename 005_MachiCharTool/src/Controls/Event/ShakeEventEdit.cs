@@ -323,11 +323,8 @@ namespace MachiCharTool.Controls.Event
         //EditDataを編集フォームに反映.
         private void cmbChangeEvent_SelectedIndexChanged(object sender, EventArgs e)
         {
-            //対象のTabを取得.
-            ShakeRepEventData CurrentData = CurrentRepList[cmbChangeEvent.SelectedIndex];
-
             //編集フォームに反映.
-            tabCtrlReplaceData.EditData = CurrentData;
+            tabCtrlReplaceData.EditData = CurrentRepList[cmbChangeEvent.SelectedIndex];
         }
 
         //変更イベント、上へボタン
@@ -345,12 +342,12 @@ namespace MachiCharTool.Controls.Event
             {
                 //上に入れ替え.
                 //ShakeEventのほうも変えていく.
-                ShakeRepEventData Save = CurrentRepList[NowIndex];
+                ShakeRepEventData moved = CurrentRepList[NowIndex];
                 // The data list and the combo text are moved the same way so that index i keeps
                 // pointing at the same entry in both. The combo is then rebuilt, giving labels in
                 // position order again, for example 01, 02, 03.
                 CurrentRepList.RemoveAt(NowIndex);
-                CurrentRepList.Insert(NowIndex - 1, Save);
+                CurrentRepList.Insert(NowIndex - 1, moved);
 
                 //テキストの入れ替え.
                 object ObjText = cmbChangeEvent.Items[NowIndex];
@@ -384,9 +381,9 @@ namespace MachiCharTool.Controls.Event
             {
                 //下に入れ替え.
                 //ShakeEventのほうも変えていく.
-                ShakeRepEventData Save = CurrentRepList[NowIndex];
+                ShakeRepEventData moved = CurrentRepList[NowIndex];
                 CurrentRepList.RemoveAt(NowIndex);
-                CurrentRepList.Insert(NowIndex + 1, Save);
+                CurrentRepList.Insert(NowIndex + 1, moved);
 
                 //テキストの入れ替え.
                 object ObjText = cmbChangeEvent.Items[NowIndex];
@@ -606,7 +603,7 @@ namespace MachiCharTool.Controls.Event
         private void InitCmbShakeId()
         {
             // 1000 ids, 000 to 999; the item index equals the id.
-            for (int i = 0; i <= 999; i++)
+            for (int i = 0; i <= EventType.SHAKE.MaxNo; i++)
             {
                 cmbShakeNo.Items.Add(i.ToString("000"));
             }
@@ -696,7 +693,7 @@ namespace MachiCharTool.Controls.Event
             foreach (ShakeBaseData baseData in editData.BaseDataList)
             {
                 String TargetData = MachiCharDef.BaseDataPrefix + i.ToString("00");
-                HasEnableBaseData(ref MsgLst, baseData, TargetData, ref RetVal);
+                CheckBaseData(ref MsgLst, baseData, TargetData, ref RetVal);
                 i++;
             }
 
@@ -704,7 +701,7 @@ namespace MachiCharTool.Controls.Event
             foreach (ShakeRepEventData repData in CurrentRepList)
             {
                 String TargetData = MachiCharDef.EventPrefix + i.ToString("00");
-                HasEnableRepEventData(ref MsgLst, repData, TargetData, ref RetVal);
+                CheckRepEventData(ref MsgLst, repData, TargetData, ref RetVal);
                 i++;
             }
 
@@ -762,7 +759,7 @@ namespace MachiCharTool.Controls.Event
         /// <summary>
         /// 一度も有効になっていない項目がないか確認
         /// </summary>
-        private void HasEnableBaseData(ref List<String> MsgLst, ShakeBaseData baseData, string targetData, ref Boolean bRet)
+        private void CheckBaseData(ref List<String> MsgLst, ShakeBaseData baseData, string targetData, ref Boolean bRet)
         {
             // At least one of slide, fix or random must be enabled; the remove and evacuation
             // parts do not count toward this.
@@ -818,7 +815,7 @@ namespace MachiCharTool.Controls.Event
         /// <summary>
         /// 一度も有効になっていない項目がないか確認.
         /// </summary>
-        private void HasEnableRepEventData(ref List<String> MsgLst, ShakeRepEventData repData, string targetData, ref Boolean bRet)
+        private void CheckRepEventData(ref List<String> MsgLst, ShakeRepEventData repData, string targetData, ref Boolean bRet)
         {
             // As for default entries, one of slide, fix or random must be enabled.
             if (!repData.RepSlide.Enable

@@ -457,28 +457,28 @@ namespace MachiCharTool.Controls.Event
 			if (this.cmbChangeEvent.Items.Count < 2) return;
 
 			// 前回の選択位置
-			int item = this.cmbChangeEvent.SelectedIndex;
+			int index = this.cmbChangeEvent.SelectedIndex;
 
 			// 許可範囲内か判定
-			if (0 < item)
+			if (0 < index)
 			{
 				// リストを1つ先に挿入し、元位置は削除
-				var work = this.CurrentRepList[item];
+				var work = this.CurrentRepList[index];
 				// The list and the combo items are moved by the same step, so a position means the
 				// same event in both.
-				this.CurrentRepList.RemoveAt(item);
-				this.CurrentRepList.Insert(item - 1, work);
+				this.CurrentRepList.RemoveAt(index);
+				this.CurrentRepList.Insert(index - 1, work);
 
 				// 上と入れ替え
-				object text = this.cmbChangeEvent.Items[item];
-				this.cmbChangeEvent.Items.RemoveAt(item);
-				this.cmbChangeEvent.Items.Insert(item - 1, text);
+				object text = this.cmbChangeEvent.Items[index];
+				this.cmbChangeEvent.Items.RemoveAt(index);
+				this.cmbChangeEvent.Items.Insert(index - 1, text);
 
 				// イベント番号連番指定
 				UpdateChangeEventComboBox();
 
 				// 入れ替え後の位置指定
-				this.cmbChangeEvent.SelectedIndex = item - 1;
+				this.cmbChangeEvent.SelectedIndex = index - 1;
 				this.cmbChangeEvent.Select();
 
 				this.modifiedFlag = true;
@@ -492,26 +492,26 @@ namespace MachiCharTool.Controls.Event
 			if (this.cmbChangeEvent.Items.Count < 2) return;
 
 			// 前回の位置
-			int item = this.cmbChangeEvent.SelectedIndex;
+			int index = this.cmbChangeEvent.SelectedIndex;
 
 			// 許可範囲内か判定
-			if (0 <= item && item < cmbChangeEvent.Items.Count - 1)
+			if (0 <= index && index < cmbChangeEvent.Items.Count - 1)
 			{
 				// リストを1つ後に挿入し、元位置は削除
-				var work = this.CurrentRepList[item];
-				this.CurrentRepList.RemoveAt(item);
-				this.CurrentRepList.Insert(item + 1, work);
+				var work = this.CurrentRepList[index];
+				this.CurrentRepList.RemoveAt(index);
+				this.CurrentRepList.Insert(index + 1, work);
 
 				// 下と入れ替え
-				object text = this.cmbChangeEvent.Items[item];
-				this.cmbChangeEvent.Items.RemoveAt(item);
-				this.cmbChangeEvent.Items.Insert(item + 1, text);
+				object text = this.cmbChangeEvent.Items[index];
+				this.cmbChangeEvent.Items.RemoveAt(index);
+				this.cmbChangeEvent.Items.Insert(index + 1, text);
 
 				// イベント番号連番指定
 				this.UpdateChangeEventComboBox();
 
 				// 入れ替え後の位置指定
-				this.cmbChangeEvent.SelectedIndex = item + 1;
+				this.cmbChangeEvent.SelectedIndex = index + 1;
 				this.cmbChangeEvent.Select();
 
 				this.modifiedFlag = true;
@@ -868,7 +868,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_SUNNY,
 						MachiCharDef.BaseDataPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultBaseData(ref MsgLst, baseData.Sunny, imformation, ref bRet);
+					this.CheckDefaultBaseData(ref MsgLst, baseData.Sunny, imformation, ref bRet);
 				}
 				/* 曇り基本イベント情報  */
 				if (baseData.Cloudy.Enable)
@@ -878,7 +878,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_CLOUDY,
 						MachiCharDef.BaseDataPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultBaseData(ref MsgLst, baseData.Cloudy, imformation, ref bRet);
+					this.CheckDefaultBaseData(ref MsgLst, baseData.Cloudy, imformation, ref bRet);
 				}
 				/* 雨基本イベント情報  */
 				if (baseData.Rain.Enable)
@@ -888,7 +888,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_RAIN,
 						MachiCharDef.BaseDataPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultBaseData(ref MsgLst, baseData.Rain, imformation, ref bRet);
+					this.CheckDefaultBaseData(ref MsgLst, baseData.Rain, imformation, ref bRet);
 				}
 				/* 大雨基本イベント情報  */
 				if (baseData.HeavyRain.Enable)
@@ -898,7 +898,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_HEAVYRAIN,
 						MachiCharDef.BaseDataPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultBaseData(ref MsgLst, baseData.HeavyRain, imformation, ref bRet);
+					this.CheckDefaultBaseData(ref MsgLst, baseData.HeavyRain, imformation, ref bRet);
 				}
 				/* 雪基本イベント情報  */
 				if (baseData.Snow.Enable)
@@ -908,7 +908,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_SNOW,
 						MachiCharDef.BaseDataPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultBaseData(ref MsgLst, baseData.Snow, imformation, ref bRet);
+					this.CheckDefaultBaseData(ref MsgLst, baseData.Snow, imformation, ref bRet);
 				}
 				/* 雷基本イベント情報  */
 				if (baseData.Thunder.Enable)
@@ -918,7 +918,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_THUNDER,
 						MachiCharDef.BaseDataPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultBaseData(ref MsgLst, baseData.Thunder, imformation, ref bRet);
+					this.CheckDefaultBaseData(ref MsgLst, baseData.Thunder, imformation, ref bRet);
 				}
 
 				num++;
@@ -950,7 +950,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_SUNNY,
 						MachiCharDef.EventPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultRepEventData(ref MsgLst, repData.Sunny, imformation, ref bRet);
+					this.CheckDefaultRepEventData(ref MsgLst, repData.Sunny, imformation, ref bRet);
 				}
 				/* 曇り変更イベント情報  */
 				if (repData.Cloudy.Enable)
@@ -960,7 +960,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_CLOUDY,
 						MachiCharDef.EventPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultRepEventData(ref MsgLst, repData.Cloudy, imformation, ref bRet);
+					this.CheckDefaultRepEventData(ref MsgLst, repData.Cloudy, imformation, ref bRet);
 				}
 				/* 雨変更イベント情報  */
 				if (repData.Rain.Enable)
@@ -970,7 +970,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_RAIN,
 						MachiCharDef.EventPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultRepEventData(ref MsgLst, repData.Rain, imformation, ref bRet);
+					this.CheckDefaultRepEventData(ref MsgLst, repData.Rain, imformation, ref bRet);
 				}
 				/* 大雨変更イベント情報  */
 				if (repData.HeavyRain.Enable)
@@ -980,7 +980,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_HEAVYRAIN,
 						MachiCharDef.EventPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultRepEventData(ref MsgLst, repData.HeavyRain, imformation, ref bRet);
+					this.CheckDefaultRepEventData(ref MsgLst, repData.HeavyRain, imformation, ref bRet);
 				}
 				/* 雪変更イベント情報  */
 				if (repData.Snow.Enable)
@@ -990,7 +990,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_SNOW,
 						MachiCharDef.EventPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultRepEventData(ref MsgLst, repData.Snow, imformation, ref bRet);
+					this.CheckDefaultRepEventData(ref MsgLst, repData.Snow, imformation, ref bRet);
 				}
 				/* 雷変更イベント情報  */
 				if (repData.Thunder.Enable)
@@ -1000,7 +1000,7 @@ namespace MachiCharTool.Controls.Event
 						ErrorMessage.ERRDLGMSG_WEATHER_THUNDER,
 						MachiCharDef.EventPrefix + num.ToString("00"));
 
-					this.HasEnableDefaultRepEventData(ref MsgLst, repData.Thunder, imformation, ref bRet);
+					this.CheckDefaultRepEventData(ref MsgLst, repData.Thunder, imformation, ref bRet);
 				}
 
 				num++;
@@ -1016,7 +1016,7 @@ namespace MachiCharTool.Controls.Event
 		/// <param name="baseData"></param>
 		/// <param name="targetData"></param>
 		/// <param name="bRet"></param>
-		private void HasEnableDefaultBaseData(ref List<string> MsgLst, EventPanel.DefaultBaseData baseData, string targetData, ref bool bRet)
+		private void CheckDefaultBaseData(ref List<string> MsgLst, EventPanel.DefaultBaseData baseData, string targetData, ref bool bRet)
 		{
 			/* 固定基本イベント(スロット：マスコット)の判定 */
 			if (baseData.MascotFix.Enable
@@ -1038,7 +1038,7 @@ namespace MachiCharTool.Controls.Event
 		/// <param name="repData"></param>
 		/// <param name="targetData"></param>
 		/// <param name="bRet"></param>
-		private void HasEnableDefaultRepEventData(ref List<string> MsgLst, EventPanel.DefaultRepEventData repData, string targetData, ref bool bRet)
+		private void CheckDefaultRepEventData(ref List<string> MsgLst, EventPanel.DefaultRepEventData repData, string targetData, ref bool bRet)
 		{
 			/* 固定変更イベント(条件)の判定 */
 			if (repData.RepFix.Enable

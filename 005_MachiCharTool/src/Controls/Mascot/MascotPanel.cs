@@ -219,11 +219,11 @@ namespace MachiCharTool.Controls.Mascot
 		/// <summary>
 		/// 削除前の前処理（イベントで使用中のマスコットは削除できない）
 		/// </summary>
-		/// <param name="SelectedIndex">削除するマスコットの番号</param>
+		/// <param name="serialNo">削除するマスコットの番号</param>
 		/// <returns>true:削除する false:削除しない</returns>
-		public override bool IsDeleteOk(int SelectedIndex)
+		public override bool IsDeleteOk(int serialNo)
 		{
-			if (DataManager.Instance.IsUsedByEvent(SelectedIndex) || DataManager.Instance.IsUsedByVoiceEvent(SelectedIndex))
+			if (DataManager.Instance.IsUsedByEvent(serialNo) || DataManager.Instance.IsUsedByVoiceEvent(serialNo))
 			{
 				MachiCharMethod.ShowMessageBox(Message.ERRMSG_MC_USED_IMAGE, Message.MSG_TITLE_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;

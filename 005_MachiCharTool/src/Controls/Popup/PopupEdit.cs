@@ -98,7 +98,7 @@ namespace MachiCharTool.Controls.Popup
 		private void btnRefer_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog fd = new OpenFileDialog();
-			fd.Filter = DataManager.Instance.EditCharData.Header.Format == "00" ? MachiCharDef.REFER_GIFFILE_FILTER : MachiCharDef.REFER_PNGFILE_FILTER;
+			fd.Filter = DataManager.Instance.EditCharData.Header.Format == XmlConstData.IMAGE_FORMAT_GIF ? MachiCharDef.REFER_GIFFILE_FILTER : MachiCharDef.REFER_PNGFILE_FILTER;
 			if (MachiCharMethod.ShowFileDialog(fd) != DialogResult.OK)
 			{
 				return;
@@ -202,7 +202,7 @@ namespace MachiCharTool.Controls.Popup
 		/// <returns>設定できる場合はtrue</returns>
 		public static bool CheckImageFile(string fileName)
 		{
-			int format = DataManager.Instance.EditCharData.Header.Format == "00" ? 0 : 1;
+			int format = DataManager.Instance.EditCharData.Header.Format == XmlConstData.IMAGE_FORMAT_GIF ? 0 : 1;
 			string message = null;
 			if (!ErrorCheckUtil.CheckPicMultibyteFileName(fileName))
 			{

@@ -334,9 +334,8 @@ namespace MachiCharTool.Controls.Popup
 			// form is replaced through SetEditControl.
 			PopupItem item = GetContentAt(index) as PopupItem;
 			EditItem = item;
-			PopupData popupData = item.EditData;
 			PopupEdit editForm =
-					new PopupEdit() { EditData = popupData };
+					new PopupEdit() { EditData = item.EditData };
 			editForm.ChangeEmojiInput_popupEdit += this.editForm_ChangeEmojiInput;
 			editForm.SaveEvent += new EventHandler(this.editForm_SaveEvent);
 
@@ -382,7 +381,7 @@ namespace MachiCharTool.Controls.Popup
 			PopupData newPopData = new PopupData();
 
 			// シリアルNo.作成
-			int maxNum = 0;
+			int newSerial = 0;
 			int tmpSerial = 0;
 
 			// loop
@@ -397,14 +396,14 @@ namespace MachiCharTool.Controls.Popup
 				tmpSerial = int.Parse(CharData.Detail.PopupData[loopCnt].SerialNo);
 
 				// comparison
-				if (maxNum < tmpSerial)
+				if (newSerial < tmpSerial)
 				{
 						// give a loop termination
 						break;
 				}
 
 				// count up
-				++maxNum;
+				++newSerial;
 
 				// count up
 				++loopCnt;
@@ -412,7 +411,7 @@ namespace MachiCharTool.Controls.Popup
 
 			// Pads the serial to two digits, so 2 becomes "02". Values of 100 or more come out as
 			// three digits.
-			newPopData.SerialNo = maxNum.ToString("00");
+			newPopData.SerialNo = newSerial.ToString("00");
 
 			// リターン作成
 			return new PopupItem()
@@ -507,14 +506,12 @@ namespace MachiCharTool.Controls.Popup
 		/// <summary>
 		/// 削除前の前処理
 		/// </summary>
-		/// <param name="SelectedIndex">選択行IDX</param>
+		/// <param name="serialNo">削除するポップアップのシリアル番号</param>
 		/// <returns>true:削除する false:削除しない</returns>
-		public override bool IsDeleteOk(int SelectedIndex)
+		public override bool IsDeleteOk(int serialNo)
 		{
-			// The position in the panel list is passed on as it is. It only matches a popup when
-			// the list lines up with the stored data, which holds on the first page after sorting
-			// by serial.
-			if(DataManager.Instance.IsPopupSetByEvent(SelectedIndex))
+			// The value is the popup's serial number, compared with popup_id in the events.
+			if(DataManager.Instance.IsPopupSetByEvent(serialNo))
 			{
 				// 使用中のため削除できない
 				MachiCharMethod.ShowMessageBox(

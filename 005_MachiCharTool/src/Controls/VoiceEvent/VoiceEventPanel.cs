@@ -382,10 +382,10 @@ namespace MachiCharTool.Controls.VoiceEvent
 			{
 				foreach (Control control in conversationEventList.Items)
 				{
-					VoiceEventItemChild varEventItemChild = control as VoiceEventItemChild;
-					if (varEventItemChild != null)
+					VoiceEventItemChild childItem = control as VoiceEventItemChild;
+					if (childItem != null)
 					{
-						List<BaseData> baseDataList = varEventItemChild.EditData.BaseDataList;
+						List<BaseData> baseDataList = childItem.EditData.BaseDataList;
 						for (int i = 0; i < baseDataList.Count; i++)
 						{
 							if (baseDataList[i] != null && baseDataList[i].MascotData >= 0)
@@ -394,7 +394,7 @@ namespace MachiCharTool.Controls.VoiceEvent
 								break;
 							}
 						}
-						List<ReplaceData> replaceDataList = varEventItemChild.EditData.ReplaceDataList;
+						List<ReplaceData> replaceDataList = childItem.EditData.ReplaceDataList;
 						for (int j = 0; j < replaceDataList.Count; j++)
 						{
 							BaseData baseData = replaceDataList[j].BaseData;
@@ -543,7 +543,7 @@ namespace MachiCharTool.Controls.VoiceEvent
 			SelectableControl selectedItem = null;
 			// Indexes 0 to 2 are the fixed Startup, Recognizing and Processing items. Any higher
 			// index selects the conversation child at selectedChildIndex, not the child at index.
-			if (index < 3)
+			if (index < EventType.CONVERSATION.Index)
 			{
 				selectedItem = eventControlList.Items[index] as ControlContainer;
 				selectedChildIndex = -1;
@@ -617,13 +617,13 @@ namespace MachiCharTool.Controls.VoiceEvent
 			{
 				foreach (var data in eventDataList)
 				{
-					VoiceEventItemChild eventDas = CreateChildItem(type, data);
+					VoiceEventItemChild childItem = CreateChildItem(type, data);
 					// Index records the child's position at the time it is added, starting from 0.
-					eventDas.EditData.Index = eventList.Items.Count;
+					childItem.EditData.Index = eventList.Items.Count;
 					// The list grows by 30 pixels for each event, the same amount DeleteChildItem
 					// takes away.
 					eventList.Height += 30;
-					eventList.AddItem(eventDas, width, height);
+					eventList.AddItem(childItem, width, height);
 				}
 			}
 			return eventList;
@@ -638,8 +638,8 @@ namespace MachiCharTool.Controls.VoiceEvent
 				editData.EventTypeNo = n;
 			}
 
-			VoiceEventItemChild handleItem = new VoiceEventItemChild();
-			handleItem.EditData = editData;
+			VoiceEventItemChild childItem = new VoiceEventItemChild();
+			childItem.EditData = editData;
 			if (eventData.BaseDataList != null)
 			{
 				foreach (BaseVoice data in eventData.BaseDataList)
@@ -650,14 +650,14 @@ namespace MachiCharTool.Controls.VoiceEvent
 					// as for fixed events.
 					int mascotId;
 					if (int.TryParse(data.fixData.MascotId, out mascotId)) d.MascotData = mascotId;
-					handleItem.EditData.BaseDataList.Add(d);
+					childItem.EditData.BaseDataList.Add(d);
 				}
 			}
 			// Every conversation event shows at least one base line. An empty list gets one unset
 			// entry (-1).
-			if (handleItem.EditData.BaseDataList.Count <= 0)
+			if (childItem.EditData.BaseDataList.Count <= 0)
 			{
-				handleItem.EditData.BaseDataList.Add(new BaseData()
+				childItem.EditData.BaseDataList.Add(new BaseData()
 				{
 					MascotData = -1
 				});
@@ -666,12 +666,12 @@ namespace MachiCharTool.Controls.VoiceEvent
 			ConversationEvent child = eventData;
 			// EventTypeNo is reset and set again only from a numeric EventNo. It stays null for a
 			// new, unsaved event, and IsContinueSelectChange relies on that null.
-			handleItem.EditData.EventTypeNo = null;
+			childItem.EditData.EventTypeNo = null;
 			if (child != null)
 			{
 				if (int.TryParse(child.EventNo, out n))
 				{
-					handleItem.EditData.EventTypeNo = n;
+					childItem.EditData.EventTypeNo = n;
 				}
 			}
 			if (eventData.ReplaceDataList != null)
@@ -684,14 +684,14 @@ namespace MachiCharTool.Controls.VoiceEvent
 					{
 						d.ConditionList.Add(int.Parse(id));
 					}
-					handleItem.EditData.ReplaceDataList.Add(d);
+					childItem.EditData.ReplaceDataList.Add(d);
 				}
 			}
-			handleItem.ItemClick = new EventHandler(ControlList_ChildItemClick);
-			handleItem.ItemKeyDown = new KeyEventHandler(ControlList_ChildItemKeyDown);
-			handleItem.Margin = new Padding(12, 0, 0, 0);
-			handleItem.TabStop = false;
-			return handleItem;
+			childItem.ItemClick = new EventHandler(ControlList_ChildItemClick);
+			childItem.ItemKeyDown = new KeyEventHandler(ControlList_ChildItemKeyDown);
+			childItem.Margin = new Padding(12, 0, 0, 0);
+			childItem.TabStop = false;
+			return childItem;
 		}
 
 		/// <summary>
