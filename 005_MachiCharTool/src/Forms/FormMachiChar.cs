@@ -167,13 +167,13 @@ namespace MachiCharTool.Forms
             pictureBox8.Visible = false;
 
             //  タブの削除
-            tabTool.TabPages.RemoveAt(7);
+            tabTool.TabPages.RemoveAt((int)TabToolIndex.VoiceParameter);
             // Pages are removed from the end (7, then 6, then 5) because each removal shifts later
             // pages down; removing 5 first would move page 6 to index 5. The voice event, voice
             // phrase and voice parameter pages go, which leaves indices 0 to 4 still matching
             // TabToolIndex.
-            tabTool.TabPages.RemoveAt(6);
-            tabTool.TabPages.RemoveAt(5);
+            tabTool.TabPages.RemoveAt((int)TabToolIndex.VoicePhrase);
+            tabTool.TabPages.RemoveAt((int)TabToolIndex.VoiceEvent);
 
             this.Icon = MachiCharTool.Properties.Resources.old_machichartoolicon;
 
@@ -707,16 +707,16 @@ namespace MachiCharTool.Forms
             LastFile lastFile = new LastFile();
             if (lastFile.Read())
             {
-                List<string> name = lastFile.path;
+                List<string> paths = lastFile.path;
 
                 // LastFile keeps oldest first and the menu lists newest first: [a, b, c] gives c,
                 // b, a. If Read fails, the menu stays empty.
-                temp = new ToolStripMenuItem[name.Count];
+                temp = new ToolStripMenuItem[paths.Count];
 
                 int idx = 0;
-                for (int i = (name.Count - 1); 0 <= i; i--)
+                for (int i = (paths.Count - 1); 0 <= i; i--)
                 {
-                    ToolStripMenuItem item = this.CreateRecent(name[i]);
+                    ToolStripMenuItem item = this.CreateRecent(paths[i]);
 
                     temp[idx] = item;
                     idx++;
@@ -728,28 +728,28 @@ namespace MachiCharTool.Forms
 
         private void AddRecentFile(string fileName)
 		{
-			LastFile LOADED_LIST = new LastFile();
-			LOADED_LIST.Read ();
-			for(int idx=0;idx < LOADED_LIST.path.Count;idx++)
+			LastFile lastFile = new LastFile();
+			lastFile.Read ();
+			for(int idx=0;idx < lastFile.path.Count;idx++)
 			{
 				// An existing entry for the same path, compared exactly and case included, is
 				// removed so the file moves to the newest end instead of appearing twice.
-				if (LOADED_LIST.path [idx].Equals(fileName))
+				if (lastFile.path [idx].Equals(fileName))
 				{
-					LOADED_LIST.path.RemoveAt(idx);
+					lastFile.path.RemoveAt(idx);
 					break;
 				}
 			}
 			// 登録数が規定数以上なら最初の項目を削除する
-			if (RecentListCnt <= LOADED_LIST.path.Count)
+			if (RecentListCnt <= lastFile.path.Count)
 			{
 				// Drops the oldest entry when the list is full. With RecentListCnt 3, [a, b, c]
 				// plus d gives [b, c, d], and [a, b, c] plus b gives [a, c, b] with nothing
 				// dropped.
-				LOADED_LIST.path.RemoveAt (0);
+				lastFile.path.RemoveAt (0);
 			}
-			LOADED_LIST.path.Add(fileName);
-			LOADED_LIST.Write ();
+			lastFile.path.Add(fileName);
+			lastFile.Write ();
 
             this.UpdateRecent();
 
@@ -1076,7 +1076,7 @@ namespace MachiCharTool.Forms
 
             //↓↓ファイル保存↓↓
             FileStream saveStream = null;
-            bool isSucArea = true;
+            bool saved = true;
             try
             {
                 // FileMode.Create replaces an existing project file.
@@ -1102,7 +1102,7 @@ namespace MachiCharTool.Forms
             catch (Exception)
             {
                 MachiCharMethod.ShowMessageBox(Message.ERRMSG_SAVE_FILE, Message.MSG_TITLE_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                isSucArea = false;
+                saved = false;
             }
             finally
             {
@@ -1113,7 +1113,7 @@ namespace MachiCharTool.Forms
             }
             //↑↑ファイル保存↑↑
 
-            if (isSucArea == false)
+            if (saved == false)
             {
                 return false;
             }
@@ -1394,10 +1394,10 @@ namespace MachiCharTool.Forms
             // is shown before the temp folder is deleted.
             FileInfo fileInfo = new FileInfo(TmpFilePath);
 
-            double ver = fileInfo.Length;
+            double fileSize = fileInfo.Length;
 
             FormConfirmFileSize formConfirmFileSize = new FormConfirmFileSize();
-            formConfirmFileSize.SetLabel(ver);
+            formConfirmFileSize.SetLabel(fileSize);
             MachiCharMethod.ShowFormDialog(formConfirmFileSize);
 
             //一時フォルダ削除
@@ -2672,7 +2672,6 @@ namespace MachiCharTool.Forms
             ErrorChecker eCheker = new ErrorChecker();
             // Validation runs on the live project, while the checks below use data: the output
             // form built for mapping.xml, or the emulator's clone.
-            MachiCharData checkData = DataManager.Instance.EditCharData;
             DataManager.Instance.EditCharData.Validation(DataManager.Instance.EditCharData, eCheker, ExportCondition.includesVoiceData);
             if (eCheker.HasError)
             {
@@ -2776,7 +2775,7 @@ namespace MachiCharTool.Forms
                 for (int cntCond = 0; cntCond < data.Detail.ConditionData.Count; cntCond++)
                 {
                     ConditionData condData = data.Detail.ConditionData[cntCond];
-                    string StockError = "[" + Message.COND_CONTENT_NAME + condData.SerialNo + "]";
+                    string conditionLabel = "[" + Message.COND_CONTENT_NAME + condData.SerialNo + "]";
 
                     // A condition counts as set when any of year, month, day, season or week is
                     // given, or when both start and end time are. A start time alone does not
@@ -2793,7 +2792,7 @@ namespace MachiCharTool.Forms
                     // with its serial number in brackets.
                     if (MachiCharMethod.IsPastDateCondition(condData.Year, condData.Month, condData.Day))
                     {
-                        MsgLst.Add(StockError + Message.ERRMSG_COND_PAST_DATE);
+                        MsgLst.Add(conditionLabel + Message.ERRMSG_COND_PAST_DATE);
                         allSuccess = false;
                     }
                 }
@@ -2820,7 +2819,7 @@ namespace MachiCharTool.Forms
 
             if (data.Event.InformationList != null)
             {
-                bool hasNoDef = false;
+                bool hasDefault = false;
 
                 for (int cntEvent = 0; cntEvent < data.Event.InformationList.Count; cntEvent++)
                 {
@@ -2828,12 +2827,12 @@ namespace MachiCharTool.Forms
                     // an integer, and a null InformationList skips the rule.
                     if (0 == Int32.Parse(data.Event.InformationList[cntEvent].ActionNo))
                     {
-                        hasNoDef = true;
+                        hasDefault = true;
                         break;
                     }
                 }
 
-                if (false == hasNoDef)
+                if (false == hasDefault)
                 {
                     MsgLst.Add(Message.ERRMSG_BASE_NEED_INFO);
                     allSuccess = false;
@@ -2843,7 +2842,7 @@ namespace MachiCharTool.Forms
 
             if (data.Event.ConversationList != null && ExportCondition.includesVoiceData)
             {
-                bool hasNoDef = false;
+                bool hasDefault = false;
 
                 for (int cntEvent = 0; cntEvent < data.Event.ConversationList.Count; cntEvent++)
                 {
@@ -2851,12 +2850,12 @@ namespace MachiCharTool.Forms
                     // without voice data the list is not looked at.
                     if (0 == Int32.Parse(data.Event.ConversationList[cntEvent].EventNo))
                     {
-                        hasNoDef = true;
+                        hasDefault = true;
                         break;
                     }
                 }
 
-                if (false == hasNoDef)
+                if (false == hasDefault)
                 {
                     MsgLst.Add(Message.ERRMSG_BASE_NEED_CONVERSATION);
                     allSuccess = false;
@@ -2881,11 +2880,11 @@ namespace MachiCharTool.Forms
             {
                 FileInfo fileInfo = new FileInfo(ExportFilePath);
 
-                double ver = fileInfo.Length;
+                double fileSize = fileInfo.Length;
 
                 // 10485760 bytes is 10 × 1024 × 1024, i.e. 10 MiB; a package of exactly that size
                 // passes.
-                if (10485760 < ver)
+                if (10485760 < fileSize)
                 {
                     MsgLst.Add(Message.ERRMSG_BASE_FILESIZE_OVER);
                     allSuccess = false;
