@@ -307,6 +307,22 @@ namespace MachiChar.Tests
                         Assert.Contains("<format>02</format>", reader.ReadToEnd());
                 }
 
+                // A mascot and a popup named .gif are copied as they are, and mapping.xml names them so.
+                string gif = Project(), dir = Path.GetDirectoryName(gif), gifPackage = Path.Combine(dir, "gif.mcn");
+                foreach (string name in new[] { "m00", "pop00" })
+                    File.Move(Path.Combine(dir, "img", name + ".png"), Path.Combine(dir, "img", name + ".gif"));
+                File.WriteAllText(gif, File.ReadAllText(gif).Replace("0.png", "0.gif"));
+                Do(() => Click(form, "itemOpenFile"), Pick(gif));
+                Assert.Equal(Msg("MSG_OUTPUT_FILE"), Do(() => Click(form, "itemExportData"), Yes, Ok, Pick(gifPackage), Ok).Last());
+                using (var zip = ZipFile.Read(gifPackage))
+                using (var reader = new StreamReader(zip["mapping.xml"].OpenReader()))
+                {
+                    string mapping = reader.ReadToEnd();
+                    Assert.All(new[] { "machichara/m00.gif", "machichara/pop00.gif" }, name => Assert.Contains(zip, e => e.FileName == name));
+                    Assert.Contains("m00.gif<", mapping);
+                    Assert.Contains("pop00.gif<", mapping);
+                }
+
                 // To a removable drive: none is found here, and the dialog says so.
                 said = Do(() => Press(form.btnPhone), No, f => { }, Ok);
                 Assert.Equal(new ResourceManager("ControlLibrary.Messages.ErrorMessage", typeof(ControlLibrary.SelectRemovableDrive).Assembly)

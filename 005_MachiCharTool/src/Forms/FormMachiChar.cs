@@ -1463,21 +1463,33 @@ namespace MachiCharTool.Forms
                     {
                         for (int cntImageInner = 0; cntImageInner < mascotData.AnimationInfo.left.ImageList.Count; cntImageInner++)
                         {
-                            mascotData.AnimationInfo.left.ImageList[cntImageInner] = Path.ChangeExtension(mascotData.AnimationInfo.left.ImageList[cntImageInner], extensionName);
+                            //GIF画像は変換されないので、拡張子も書き換えない
+                            if (ErrorCheckUtil.IsGIF(mascotData.AnimationInfo.left.ImageList[cntImageInner]) == false)
+                            {
+                                mascotData.AnimationInfo.left.ImageList[cntImageInner] = Path.ChangeExtension(mascotData.AnimationInfo.left.ImageList[cntImageInner], extensionName);
+                            }
                         }
                     }
                     if (mascotData.AnimationInfo.center != null)
                     {
                         for (int cntImageInner = 0; cntImageInner < mascotData.AnimationInfo.center.ImageList.Count; cntImageInner++)
                         {
-                            mascotData.AnimationInfo.center.ImageList[cntImageInner] = Path.ChangeExtension(mascotData.AnimationInfo.center.ImageList[cntImageInner], extensionName);
+                            //GIF画像は変換されないので、拡張子も書き換えない
+                            if (ErrorCheckUtil.IsGIF(mascotData.AnimationInfo.center.ImageList[cntImageInner]) == false)
+                            {
+                                mascotData.AnimationInfo.center.ImageList[cntImageInner] = Path.ChangeExtension(mascotData.AnimationInfo.center.ImageList[cntImageInner], extensionName);
+                            }
                         }
                     }
                     if (mascotData.AnimationInfo.right != null)
                     {
                         for (int cntImageInner = 0; cntImageInner < mascotData.AnimationInfo.right.ImageList.Count; cntImageInner++)
                         {
-                            mascotData.AnimationInfo.right.ImageList[cntImageInner] = Path.ChangeExtension(mascotData.AnimationInfo.right.ImageList[cntImageInner], extensionName);
+                            //GIF画像は変換されないので、拡張子も書き換えない
+                            if (ErrorCheckUtil.IsGIF(mascotData.AnimationInfo.right.ImageList[cntImageInner]) == false)
+                            {
+                                mascotData.AnimationInfo.right.ImageList[cntImageInner] = Path.ChangeExtension(mascotData.AnimationInfo.right.ImageList[cntImageInner], extensionName);
+                            }
                         }
                     }
                 }
@@ -1487,7 +1499,8 @@ namespace MachiCharTool.Forms
             {
                 foreach (PopupData popup in outputData.Detail.PopupData)
                 {
-                    if (!string.IsNullOrEmpty(popup.Image))
+                    //GIF画像は変換されないので、拡張子も書き換えない
+                    if (!string.IsNullOrEmpty(popup.Image) && ErrorCheckUtil.IsGIF(popup.Image) == false)
                     {
                         popup.Image = Path.ChangeExtension(popup.Image, extensionName);
                     }
