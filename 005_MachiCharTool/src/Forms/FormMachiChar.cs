@@ -1570,8 +1570,8 @@ namespace MachiCharTool.Forms
         {
             //一時フォルダに画像を格納
             this.CopyPicToTmpFolder(ref MsgLst, Path.GetDirectoryName(strTmpFolderPath));
-            // Failure here is judged by the entries in MsgLst, which ExportImageFile fills; the
-            // bool result of CopyPicToTmpFolder is not used.
+            // Failure here is judged by the entries in MsgLst, which CopyPicToTmpFolder and
+            // ExportImageFile fill; the bool result of CopyPicToTmpFolder is not used.
             if (MsgLst.Count > 0)
             {
                 return false;
@@ -2069,7 +2069,7 @@ namespace MachiCharTool.Forms
 
                 if (!File.Exists(srcImagePath))
                 {
-                    string msg = string.Format(Message.ERRMSG_NOPIC_THUMBNAIL, srcImagePath);
+                    MsgLst.Add(string.Format(Message.ERRMSG_NOPIC_THUMBNAIL, srcImagePath));
                     checkResult = false;
                 }
                 else
@@ -2086,7 +2086,7 @@ namespace MachiCharTool.Forms
 
                 if (!File.Exists(srcImagePath))
                 {
-                    string msg = string.Format(Message.ERRMSG_NOPIC_BACK, srcImagePath);
+                    MsgLst.Add(string.Format(Message.ERRMSG_NOPIC_BACK, srcImagePath));
                     checkResult = false;
                 }
                 else
@@ -2152,7 +2152,7 @@ namespace MachiCharTool.Forms
 
                             if (!File.Exists(srcImagePath))
                             {
-                                string msg = string.Format(Message.ERRMSG_NOPIC_MC_F, srcImagePath);
+                                MsgLst.Add(string.Format(Message.ERRMSG_NOPIC_MC_F, srcImagePath));
                                 checkResult = false;
                             }
                             else
@@ -2171,7 +2171,7 @@ namespace MachiCharTool.Forms
 
                             if (!File.Exists(srcImagePath))
                             {
-                                string msg = string.Format(Message.ERRMSG_NOPIC_MC_L, srcImagePath);
+                                MsgLst.Add(string.Format(Message.ERRMSG_NOPIC_MC_L, srcImagePath));
                                 checkResult = false;
                             }
                             else
@@ -2190,7 +2190,7 @@ namespace MachiCharTool.Forms
 
                             if (!File.Exists(srcImagePath))
                             {
-                                string msg = string.Format(Message.ERRMSG_NOPIC_MC_R, srcImagePath);
+                                MsgLst.Add(string.Format(Message.ERRMSG_NOPIC_MC_R, srcImagePath));
                                 checkResult = false;
                             }
                             else
@@ -2219,7 +2219,7 @@ namespace MachiCharTool.Forms
 
                     if (!File.Exists(srcImagePath))
                     {
-                        string msg = string.Format(Message.ERRMSG_NOPIC_POPUP, srcImagePath);
+                        MsgLst.Add(string.Format(Message.ERRMSG_NOPIC_POPUP, srcImagePath));
                         checkResult = false;
                     }
                     else
@@ -2246,7 +2246,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRMSG_NOVOICE_STARTUP, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRMSG_NOVOICE_STARTUP, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
@@ -2272,7 +2272,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRMSG_NOVOICE_UNDETECTED, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRMSG_NOVOICE_UNDETECTED, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
@@ -2298,7 +2298,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRMSG_NOVOICE_UNRECOGNIZABLE, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRMSG_NOVOICE_UNRECOGNIZABLE, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
@@ -2324,7 +2324,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRMSG_NOVOICE_UNINTERPRETED, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRMSG_NOVOICE_UNINTERPRETED, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
@@ -2350,7 +2350,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRMSG_NOVOICE_REPLACE_STARTUP, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRMSG_NOVOICE_REPLACE_STARTUP, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
@@ -2376,7 +2376,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRMSG_NOVOICE_LOCKSCREEN_DISPLAY, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRMSG_NOVOICE_LOCKSCREEN_DISPLAY, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
@@ -2402,7 +2402,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRDLG_PREFIX_PHRASE_TIMER_EXPIRE_ANNOUNCEMENT, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRDLG_PREFIX_PHRASE_TIMER_EXPIRE_ANNOUNCEMENT, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
@@ -2428,7 +2428,7 @@ namespace MachiCharTool.Forms
                         // 音声ファイルが存在しなかった場合
                         if (!File.Exists(srcImagePath))
                         {
-                            string msg = string.Format(Message.ERRDLG_PREFIX_PHRASE_TIMER_EXPIRE_RINGING, index + 1, srcImagePath);
+                            MsgLst.Add(string.Format(Message.ERRDLG_PREFIX_PHRASE_TIMER_EXPIRE_RINGING, index + 1, srcImagePath));
                             checkResult = false;
                         }
                         // 存在する場合
