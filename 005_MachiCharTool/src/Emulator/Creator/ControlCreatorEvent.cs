@@ -257,9 +257,9 @@ namespace MachiCharTool.Emulator.Creator {
         /// --------------------------------------------------
         public override List<EventData> ReadDefaultEventData() {
 
-            // Returns null when the data has no Default event, so callers of the event readers
-            // must handle a null list.
-            if (EventDataReader.TargetEmuData.Event.Default != null) {
+            // Returns null when the data has no Default event with base data, so callers of the
+            // event readers must handle a null list.
+            if (EventDataReader.TargetEmuData.Event.Default != null && EventDataReader.TargetEmuData.Event.Default.BaseDataList.Count > 0) {
                 return ReadCommonDefaultEventData(EventDataReader.TargetEmuData.Event.Default);
             }
 
@@ -440,8 +440,7 @@ namespace MachiCharTool.Emulator.Creator {
         public override List<EventData> ReadCommonDefaultEventData(CommonDefaultEvent commonDefaultEvent) {
 
             // Null or empty data falls back to ReadDefaultEventData, which passes the Default
-            // event back here; a Default with an empty BaseDataList would keep calling these two
-            // methods until the stack overflows.
+            // event back here only when it has base data.
             if (commonDefaultEvent == null || commonDefaultEvent.BaseDataList.Count == 0) {
                 return ReadDefaultEventData();
             }
@@ -720,11 +719,11 @@ namespace MachiCharTool.Emulator.Creator {
         /// </remarks>
         /// --------------------------------------------------
         public override List<EventData> ReadDefaultMascot() {
-            // Returns the first information event whose ActionNo is "00"; null when there is none,
-            // which every caller passes on unchanged.
+            // Returns the first information event whose ActionNo is "00" and that has base data;
+            // null when there is none, which every caller passes on unchanged.
             if (EventDataReader.TargetEmuData.Event.InformationList.Count > 0) {
                 foreach (InformationEvent infomationEvent in EventDataReader.TargetEmuData.Event.InformationList) {
-                    if (infomationEvent != null && infomationEvent.ActionNo.Equals("00")) {
+                    if (infomationEvent != null && infomationEvent.ActionNo.Equals("00") && infomationEvent.BaseDataList.Count > 0) {
                         return ReadCommonEventData(infomationEvent);
                     }
                 }

@@ -213,12 +213,12 @@ namespace MachiCharTool.Emulator.Creator
 
 		public override List<EventData> ReadDefaultEventData()
 		{
-			if (EventDataReader.TargetEmuData.Event.Default != null)
+			if (EventDataReader.TargetEmuData.Event.Default != null && EventDataReader.TargetEmuData.Event.Default.BaseDataList.Count > 0)
 			{
 				return ReadCommonDefaultEventData(EventDataReader.TargetEmuData.Event.Default);
 			}
-			// Returns null when no default event is defined, so every fallback path in this class
-			// can yield null.
+			// Returns null when no default event with base data is defined, so every fallback path
+			// in this class can yield null.
 			return null;
 		}
 
@@ -588,15 +588,16 @@ namespace MachiCharTool.Emulator.Creator
 			{
 				foreach(var m in EventDataReader.TargetEmuData.Event.InformationList)
 				{
-					// Only action "00" counts as the default mascot; null entries are skipped.
-					if(m != null && m.ActionNo.Equals("00"))
+					// Only action "00" with base data counts as the default mascot; null entries are
+					// skipped.
+					if(m != null && m.ActionNo.Equals("00") && m.BaseDataList.Count > 0)
 					{
 						return ReadCommonEventData(m);
 					}
 				}
 			}
-			// Null, not an empty list, when no information entry with action "00" exists; callers
-			// must handle null.
+			// Null, not an empty list, when no information entry with action "00" has base data;
+			// callers must handle null.
 			return null;
 		}
 
